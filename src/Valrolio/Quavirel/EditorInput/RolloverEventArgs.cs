@@ -1,0 +1,44 @@
+using System;
+using Valrolio.Quavirel.DatabaseServices;
+using Valrolio.Quavirel.Geometry;
+using Valrolio.Quavirel.Runtime;
+
+namespace Valrolio.Quavirel.EditorInput
+{
+	/// <summary>
+	/// Rollover event data: the path under the cursor and the path to highlight, which handlers may
+	/// replace.
+	/// </summary>
+	public sealed class RolloverEventArgs : EventArgs
+	{
+		FullSubentityPath mSubentPath;
+
+		FullSubentityPath mHighlightPath;
+
+		/// <summary>
+		/// Both native paths become managed paths at construction, in the same order as the
+		/// parameters.
+		/// </summary>
+		internal unsafe RolloverEventArgs(GcDbFullSubentPath *subEntityPath, GcDbFullSubentPath *highlightPath)
+		{
+			FullSubentityPath managed = Marshaler.CopyToManagedFullSubentityPath((System.IntPtr)subEntityPath);
+			mSubentPath = managed;
+			FullSubentityPath managed2 = Marshaler.CopyToManagedFullSubentityPath((System.IntPtr)highlightPath);
+			mHighlightPath = managed2;
+		}
+
+		public FullSubentityPath Picked => mSubentPath;
+
+		public FullSubentityPath Highlighted
+		{
+			get
+			{
+				return mHighlightPath;
+			}
+			set
+			{
+				mHighlightPath = value;
+			}
+		}
+	}
+}
