@@ -225,14 +225,14 @@ internal partial class Module1
         return value;
     }
 
-    internal static unsafe GcPlDSDEntry* GetDsdEntryAt(DsdEntryArray* array, int index)
+    internal static unsafe GcPlDSDEntry* GetDsdEntryAt(GcPlDSDEntries* array, int index)
     {
         // Elements are 16 bytes apart, so index 3 gives data + 48. The index is not checked
         // against the length.
         return (GcPlDSDEntry*)(*(long*)array + index * 16L);
     }
 
-    internal static unsafe DsdEntryArray* ResetKnBuffer(DsdEntryArray* array)
+    internal static unsafe GcPlDSDEntries* ResetKnBuffer(GcPlDSDEntries* array)
     {
         // Only the length is set to 0; the element storage the array points to is left as it is.
         SetDsdEntryLength(array, 0);
@@ -296,7 +296,7 @@ internal partial class Module1
         return 0;
     }
 
-    internal static unsafe GcPlPlotConfigInfo* GetPlotConfigInfoAt(PlotConfigInfoArray* array, int index)
+    internal static unsafe GcPlPlotConfigInfo* GetPlotConfigInfoAt(GcPlPlotConfigInfoArray* array, int index)
     {
         // Elements are 16 bytes apart, so index 3 gives data + 48. There is no range check.
         return (GcPlPlotConfigInfo*)(*(long*)array + index * 16L);

@@ -48,6 +48,14 @@ namespace Solvania.Renvevel.ApplicationServices
     }
 
     /// <summary>
+    /// Wraps the host's long-transaction manager, which the host owns.
+    /// </summary>
+    internal LongTransactionManager(IntPtr unmanagedPointer)
+      : base(unmanagedPointer, false)
+    {
+    }
+
+    /// <summary>
     /// Sealed and empty, so disposing or finalizing this wrapper leaves the native manager
     /// untouched.
     /// </summary>

@@ -6,11 +6,9 @@ using Solvania.Renvevel.DatabaseServices;
 using Solvania.Renvevel.Geometry;
 using Solvania.Renvevel.GraphicsInterface;
 using Solvania.Renvevel.Internal;
-using Solvania.Renvevel.Internal.Forms;
 using Solvania.Renvevel.Runtime;
 using Solvania.Renvevel.Windows;
 using msclr.interop;
-using StatusBarForm = Solvania.Renvevel.Windows.StatusBarForm;
 
 namespace Solvania.Renvevel.ApplicationServices
 {

@@ -23,8 +23,7 @@ namespace Solvania.Renvevel.ApplicationServices
                 {
                     // The native iterator is disposed before its memory is freed. Reversing the
                     // order would use freed memory.
-                    Module1.ApRecentDocumentIteratorDispose(pNative);
-                    Module1.delete((void*)pNative, 32UL);
+                    Module1.DeleteRecentDocumentIterator(pNative, 1);
                 }
             }
             GC.KeepAlive(this);

@@ -3,10 +3,7 @@ using System;
 using Solvania.Renvevel.Colors;
 using Solvania.Renvevel.Runtime;
 using Solvania.Renvevel.Geometry;
-using Solvania.Renvevel.GtMathWrapper.Mgd;
-using Solvania.Renvevel.GtEditWrapper.Mgd;
 using Solvania.Renvevel.DatabaseServices;
-using Solvania.Renvevel.DatabaseServices.Filters;
 
 namespace Solvania.Renvevel.ApplicationServices
 {

@@ -52,6 +52,33 @@ namespace Solvania.Renvevel.EditorInput
 			return stat;
 		}
 
+		/// <summary>
+		/// Reads the native transform row by row: element (i, j) lands at i*4 + j.
+		/// </summary>
+		public static unsafe Matrix3d GeMatrixToMgd(GcGeMatrix3d* mat)
+		{
+			double[] matrix = new double[16];
+			int index2 = 0;
+			for (int index3 = 0; index3 < 4; ++index3)
+			{
+				for (int index4 = 0; index4 < 4; ++index4)
+					matrix[index2 + index4] = Module1.fpr(mat, (uint)index3, (uint)index4);
+				index2 += 4;
+			}
+			return new Matrix3d(matrix);
+		}
+
+		/// <summary>
+		/// The command layer's transform has the same row-by-row layout.
+		/// </summary>
+		public static unsafe Matrix3d GdsMatrixToMgd(Gcad.Cmds.ng* mat)
+		{
+			double[] matrix = new double[16];
+			for (int index = 0; index < 16; ++index)
+				matrix[index] = mat->entry[index];
+			return new Matrix3d(matrix);
+		}
+
 		public static unsafe resbuf* TypedValuesToGdsResbuf(TypedValue[] arr)
 		{
 			IntPtr pb = Marshaler.TypedValuesToResbuf(arr);

@@ -1,3 +1,4 @@
+using System;
 using Solvania.Renvevel.Geometry;
 using Solvania.Renvevel.DatabaseServices;
 
@@ -126,6 +127,12 @@ public abstract class JigPromptOptions : PromptOptions
 /// <seealso cref="Solvania.Renvevel.EditorInput.JigPromptOptions" />
 public sealed class JigPromptStringOptions : JigPromptOptions
 {
+    public JigPromptStringOptions(string messageAndKeywords, string globalKeywords) : base(messageAndKeywords, globalKeywords) { }
+
+    public JigPromptStringOptions(string message) : base(message) { }
+
+    public JigPromptStringOptions() { }
+
     /// <summary>
     /// Gets or sets the default value.
     /// </summary>
@@ -151,6 +158,12 @@ public sealed class JigPromptStringOptions : JigPromptOptions
 /// <seealso cref="Solvania.Renvevel.EditorInput.JigPromptOptions" />
 public abstract class JigPromptGeometryOptions : JigPromptOptions
 {
+    protected JigPromptGeometryOptions(string messageAndKeywords, string globalKeywords) : base(messageAndKeywords, globalKeywords) { }
+
+    protected JigPromptGeometryOptions(string message) : base(message) { }
+
+    protected JigPromptGeometryOptions() { }
+
     /// <summary>
     /// The m base point
     /// </summary>
@@ -197,6 +210,11 @@ public abstract class JigPromptGeometryOptions : JigPromptOptions
 /// <seealso cref="Solvania.Renvevel.EditorInput.JigPromptGeometryOptions" />
 public sealed class JigPromptPointOptions : JigPromptGeometryOptions
 {
+    public JigPromptPointOptions(string messageAndKeywords, string globalKeywords) : base(messageAndKeywords, globalKeywords) { }
+
+    public JigPromptPointOptions(string message) : base(message) { }
+
+    public JigPromptPointOptions() { }
 
     /// <summary>
     /// Gets or sets the default value.
@@ -223,6 +241,11 @@ public sealed class JigPromptPointOptions : JigPromptGeometryOptions
 /// <seealso cref="Solvania.Renvevel.EditorInput.JigPromptGeometryOptions" />
 public sealed class JigPromptAngleOptions : JigPromptGeometryOptions
 {
+    public JigPromptAngleOptions(string messageAndKeywords, string globalKeywords) : base(messageAndKeywords, globalKeywords) { }
+
+    public JigPromptAngleOptions(string message) : base(message) { }
+
+    public JigPromptAngleOptions() { }
 
     /// <summary>
     /// Gets or sets the default value.
@@ -249,6 +272,11 @@ public sealed class JigPromptAngleOptions : JigPromptGeometryOptions
 /// <seealso cref="Solvania.Renvevel.EditorInput.JigPromptGeometryOptions" />
 public sealed class JigPromptDistanceOptions : JigPromptGeometryOptions
 {
+    public JigPromptDistanceOptions(string messageAndKeywords, string globalKeywords) : base(messageAndKeywords, globalKeywords) { }
+
+    public JigPromptDistanceOptions(string message) : base(message) { }
+
+    public JigPromptDistanceOptions() { }
 
     /// <summary>
     /// Gets or sets the default value.

@@ -1,3 +1,4 @@
+using System;
 using Solvania.Renvevel.GraphicsInterface;
 
 namespace Solvania.Renvevel.EditorInput;

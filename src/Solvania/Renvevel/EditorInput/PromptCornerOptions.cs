@@ -37,6 +37,15 @@ public class PromptCornerOptions : PromptEditorOptions
     }
 
     /// <summary>
+    /// From the host's prompt data; a null pointIn leaves the base point at the origin.
+    /// </summary>
+    internal unsafe PromptCornerOptions(GcGePoint3d* pointIn, char* promptString, int initGetFlags, char* pKeywords) : base(promptString, initGetFlags, pKeywords)
+    {
+        if (pointIn != null)
+            mBasePoint = new Geometry.Point3d(pointIn->x, pointIn->y, pointIn->z);
+    }
+
+    /// <summary>
     /// Gets or sets a value indicating whether [allow none].
     /// </summary>
     /// <value><c>true</c> if [allow none]; otherwise, <c>false</c>.</value>

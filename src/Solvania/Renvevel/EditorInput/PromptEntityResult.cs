@@ -62,5 +62,25 @@ namespace Solvania.Renvevel.EditorInput
             this.mValue = value;
             this.mPickPoint = pickPoint;
         }
+
+        /// <summary>
+        /// From the command layer: the entity name (its first word is the object id) and the pick
+        /// point as three doubles. Either may be null when nothing was picked.
+        /// </summary>
+        internal unsafe PromptEntityResult(int retcode, string stringResult, long* name, double* pt) : base(retcode, stringResult)
+        {
+            this.mValue = name == null ? ObjectId.Null : new ObjectId(new System.IntPtr(name[0]));
+            this.mPickPoint = pt == null ? new Point3d() : new Point3d(pt[0], pt[1], pt[2]);
+        }
+
+        /// <summary>
+        /// From the editor: the picked object id and point, null when nothing was picked, and the
+        /// keyword text.
+        /// </summary>
+        internal unsafe PromptEntityResult(Gcad.PromptStatus returnStatus, GcDbObjectId* entPicked, GcGePoint3d* pickPoint, char* keyword) : base(returnStatus, keyword)
+        {
+            this.mValue = entPicked == null ? ObjectId.Null : new ObjectId(new System.IntPtr(entPicked->m_id));
+            this.mPickPoint = pickPoint == null ? new Point3d() : new Point3d(pickPoint->x, pickPoint->y, pickPoint->z);
+        }
     }
 }

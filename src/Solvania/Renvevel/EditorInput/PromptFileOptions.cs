@@ -1,5 +1,5 @@
+using System;
 using DbMgd;
-using static Gs.GcGblFilerManager;
 
 namespace Solvania.Renvevel.EditorInput;
 
@@ -383,6 +383,13 @@ public class PromptFileNameResult : PromptResult
     /// The m files
     /// </summary>
     private string[] mFiles;
+
+    internal PromptFileNameResult(PromptStatus status, string stringResult, string[] files, bool readOnly) : base(status, stringResult)
+    {
+        mFiles = files;
+        mbReadOnly = readOnly;
+    }
+
     /// <summary>
     /// Returns a <see cref="System.String" /> that represents this instance.
     /// </summary>

@@ -1,3 +1,4 @@
+using System;
 using Solvania.Renvevel.Geometry;
 using Solvania.Renvevel.GraphicsInterface;
 
@@ -31,6 +32,20 @@ public class PromptPointOptions : PromptCornerOptions
         else
             mbUseBasePoint = false;
     }
+    /// <summary>
+    /// A point prompt from a message with keywords; it has no base point until one is set.
+    /// </summary>
+    public PromptPointOptions(string messageAndKeywords, string globalKeywords) : base(messageAndKeywords, globalKeywords, new Point3d())
+    {
+    }
+
+    /// <summary>
+    /// A point prompt from a message; it has no base point until one is set.
+    /// </summary>
+    public PromptPointOptions(string message) : base(message, new Point3d())
+    {
+    }
+
     /// <summary>
     /// Gets or sets a value indicating whether [use base point].
     /// </summary>

@@ -24,6 +24,14 @@ namespace Solvania.Renvevel.EditorInput
 		}
 	
 		/// <summary>
+		/// A command-layer return code, translated like the native status.
+		/// </summary>
+		internal PromptResult(int retcode, string stringResult)
+			: this(EditorUtilities.translateReturnCode(retcode), stringResult)
+		{
+		}
+
+		/// <summary>
 		/// stringResult is read as a zero-terminated native string and copied into a managed
 		/// string.
 		/// </summary>

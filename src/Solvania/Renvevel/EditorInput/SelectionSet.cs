@@ -22,7 +22,7 @@ namespace Solvania.Renvevel.EditorInput
     /// <seealso cref="SelectedSubObject"/>
     /// <seealso cref="NestedEntity"/>
     ///  
-    public abstract class SelectionSet : System.Collections.ICollection, System.IDisposable
+    public abstract partial class SelectionSet : System.Collections.ICollection, System.IDisposable
     {
         /// <summary>
         /// Returns the record count.

@@ -3,7 +3,7 @@ using System.Runtime.InteropServices;
 
 namespace Solvania.Renvevel.GraphicsSystem
 {
-    internal partial class GsModule : ImpModule
+    public partial class GsModule : ImpModule
     {
         private unsafe RentaRoGsReactor* m_reactor;
         private ViewWasCreatedEventHandler m_pViewWasCreated;

@@ -4,7 +4,7 @@ using System.Runtime.InteropServices;
 
 namespace Solvania.Renvevel.GraphicsSystem
 {
-    internal abstract class Module : RXObject
+    public abstract class Module : RXObject
     {
         public abstract void Unload();
 
@@ -37,7 +37,7 @@ namespace Solvania.Renvevel.GraphicsSystem
         }
     }
 
-    internal partial class ImpModule : Module
+    public partial class ImpModule : Module
     {
         internal unsafe ImpModule(IntPtr unmanagedPointer, [MarshalAs(UnmanagedType.U1)] bool autoDelete)
             : base(unmanagedPointer, autoDelete)

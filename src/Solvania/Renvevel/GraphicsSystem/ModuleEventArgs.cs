@@ -2,7 +2,7 @@ using Solvania.Renvevel.Runtime;
 
 namespace Solvania.Renvevel.GraphicsSystem
 {
-    internal sealed class ModuleEventArgs : System.EventArgs
+    public sealed class ModuleEventArgs : System.EventArgs
     {
         private GsModule m_module;
 

@@ -4,7 +4,6 @@ using System.Runtime.InteropServices;
 using Solvania.Renvevel.DatabaseServices;
 using Solvania.Renvevel.Geometry;
 using Solvania.Renvevel.Colors;
-using Solvania.Renvevel.Internal.CoreServices;
 
 using AcRx = Solvania.Renvevel.Runtime;
 

@@ -1,6 +1,5 @@
 using System;
 using Solvania.Renvevel.Internal;
-using Solvania.Renvevel.Internal.Forms;
 using Solvania.Renvevel.Runtime;
 using Solvania.Renvevel.Windows;
 
@@ -9,7 +8,7 @@ namespace Solvania.Renvevel.Windows
   internal unsafe class WindowOnHandle : Window
   {
     public WindowOnHandle(HWND__* hWnd)
-      : base(hWnd, true)
+      : base(new IntPtr(hWnd), true)
     {
 
     }

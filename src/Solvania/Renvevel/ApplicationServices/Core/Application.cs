@@ -1,5 +1,4 @@
 using System;
-using Solvania.Renvevel.ApplicationServices.Drawables;
 namespace Solvania.Renvevel.ApplicationServices.Core
 {
     public abstract partial class Application

@@ -1,0 +1,24 @@
+using System;
+using System.Runtime.InteropServices;
+using Solvania.Renvevel.DatabaseServices;
+using Solvania.Renvevel.EditorInput;
+
+internal partial class Module1
+{
+    /// <summary>The module object of this library, made once by gcrxCreateModuleObject.</summary>
+    private static unsafe GcRxModule* cqz;
+
+    /// <summary>
+    /// Frees the GCHandle held by the slot and zeroes it, like the other handle releases.
+    /// </summary>
+    internal static unsafe void ReleaseNativeHandle(ATL.NativeHandle* handle)
+    {
+        GCHandle gcHandle = GCHandle.FromIntPtr(new IntPtr(*(long*)handle));
+        gcHandle.Free();
+        *(long*)handle = 0L;
+    }
+
+    internal static unsafe void* flt(GcMgDrawJig* jig, DrawJig drawJig) => throw new NotImplementedException("see issue: Jigs and transients");
+
+    internal static unsafe void* fly(GcMgEntityJig* jig, EntityJig entityJig, Entity entity) => throw new NotImplementedException("see issue: Jigs and transients");
+}

@@ -1,0 +1,26 @@
+// The program's native half: the bridge objects that the host holds and calls back, each standing
+// for one managed object (a jig, a transient, a reactor). Their layouts and callbacks are filled in
+// by the jobs that use them.
+
+internal struct GcMgJig { }
+internal struct GcMgDrawJig { }
+internal struct GcMgEntityJig { }
+internal struct GcMgTransient { }
+internal struct GcMgUserInteraction { }
+internal struct GcMgPointMonitor { }
+internal struct GcMgPointFilter { }
+internal struct GcMgInputContextReactor { }
+internal struct GcMgObjectFactoryBase { }
+internal struct GcMg3dDwfNavigationTreeNode { }
+internal struct GcMgExtractorReactor { }
+internal struct CApplicationReactorImpl { }
+internal struct CPlotReactor { }
+internal struct CProfileMgrReactorImpl { }
+internal struct CGsReactorImpl { }
+internal struct RentaRoGsReactor { }
+
+namespace Solvania.Renvevel.ApplicationServices
+{
+    internal struct DocumentCollectionReactor { }
+    internal struct CDocumentReactor { }
+}

@@ -1,0 +1,162 @@
+// Stand-in for the sibling managed database API (not part of this program): the database types
+// this program names. Only the members the program calls are here.
+using System;
+using System.Collections.Generic;
+using Solvania.Renvevel.Runtime;
+
+namespace Solvania.Renvevel.DatabaseServices
+{
+    /// <summary>The identity of a database object: the native object-id value.</summary>
+    public struct ObjectId : IEquatable<ObjectId>
+    {
+        private readonly IntPtr m_id;
+
+        public ObjectId(IntPtr id)
+        {
+            m_id = id;
+        }
+
+        public static ObjectId Null => default(ObjectId);
+
+        public IntPtr OldIdPtr => m_id;
+
+        public bool IsNull => m_id == IntPtr.Zero;
+
+        public bool Equals(ObjectId other) => m_id == other.m_id;
+
+        public override bool Equals(object obj) => obj is ObjectId other && Equals(other);
+
+        public override int GetHashCode() => m_id.GetHashCode();
+
+        public static bool operator ==(ObjectId a, ObjectId b) => a.Equals(b);
+
+        public static bool operator !=(ObjectId a, ObjectId b) => !a.Equals(b);
+
+        public override string ToString() => "(" + m_id.ToInt64() + ")";
+    }
+
+    /// <summary>A path to a subentity: the containers' ids down to the entity, and the subentity.</summary>
+    public struct FullSubentityPath
+    {
+        public FullSubentityPath(ObjectId[] objectIds, IntPtr subentId)
+        {
+            ObjectIds = objectIds;
+            SubentId = subentId;
+        }
+
+        public ObjectId[] ObjectIds { get; }
+
+        public IntPtr SubentId { get; }
+
+        public ObjectId[] GetObjectIds() => ObjectIds;
+    }
+
+    /// <summary>A native selection-set or entity name.</summary>
+    public struct AdsName
+    {
+        public AdsName(long id0, long id1)
+        {
+            Id0 = id0;
+            Id1 = id1;
+        }
+
+        public long Id0 { get; }
+        public long Id1 { get; }
+    }
+
+    /// <summary>A typed value: a type code and a value, as in a result-buffer chain.</summary>
+    public struct TypedValue : IEquatable<TypedValue>
+    {
+        public TypedValue(int typeCode, object value)
+        {
+            TypeCode = (short)typeCode;
+            Value = value;
+        }
+
+        public TypedValue(int typeCode)
+            : this(typeCode, null)
+        {
+        }
+
+        public short TypeCode { get; }
+
+        public object Value { get; }
+
+        public bool Equals(TypedValue other) => TypeCode == other.TypeCode && Equals(Value, other.Value);
+
+        public override bool Equals(object obj) => obj is TypedValue other && Equals(other);
+
+        public override int GetHashCode() => TypeCode ^ (Value == null ? 0 : Value.GetHashCode());
+
+        public override string ToString() => "(" + TypeCode + "," + Value + ")";
+    }
+
+    /// <summary>A database-resident object.</summary>
+    public abstract class DBObject : RXObject
+    {
+        protected DBObject()
+        {
+        }
+
+        protected internal DBObject(IntPtr unmanagedObjPtr, bool autoDelete)
+            : base(unmanagedObjPtr, autoDelete)
+        {
+        }
+    }
+
+    /// <summary>A graphical database object.</summary>
+    public abstract class Entity : DBObject
+    {
+        protected Entity()
+        {
+        }
+
+        protected internal Entity(IntPtr unmanagedObjPtr, bool autoDelete)
+            : base(unmanagedObjPtr, autoDelete)
+        {
+        }
+    }
+
+    /// <summary>A list of object ids.</summary>
+    public sealed class ObjectIdCollection : List<ObjectId>
+    {
+        public ObjectIdCollection()
+        {
+        }
+
+        public ObjectIdCollection(IEnumerable<ObjectId> ids)
+            : base(ids)
+        {
+        }
+    }
+
+    /// <summary>A drawing database.</summary>
+    public sealed class Database : DisposableWrapper
+    {
+    }
+
+    /// <summary>A long transaction (checked-out set of objects).</summary>
+    public sealed class LongTransaction : DisposableWrapper
+    {
+    }
+
+    /// <summary>Manages the transactions of a database.</summary>
+    public class TransactionManager : RXObject
+    {
+        protected internal TransactionManager(IntPtr unmanagedObjPtr, bool autoDelete)
+            : base(unmanagedObjPtr, autoDelete)
+        {
+        }
+    }
+
+    /// <summary>A transaction; each kind of transaction says which manager started it.</summary>
+    public abstract class Transaction : RXObject
+    {
+        protected internal Transaction(IntPtr unmanagedObjPtr, bool autoDelete)
+            : base(unmanagedObjPtr, autoDelete)
+        {
+        }
+
+        public abstract TransactionManager TransactionManager { get; }
+    }
+}
