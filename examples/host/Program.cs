@@ -7,7 +7,10 @@ namespace ExampleHost
 {
     internal static class Program
     {
-        private static readonly Dictionary<string, Action<string[]>> s_verbs = new Dictionary<string, Action<string[]>>();
+        private static readonly Dictionary<string, Action<string[]>> s_verbs = new Dictionary<string, Action<string[]>>
+        {
+            ["netload"] = NetLoad,
+        };
 
         private static int Main()
         {
@@ -37,6 +40,15 @@ namespace ExampleHost
 
         private static void Run(string line)
         {
+            if (line.StartsWith("(") && line.EndsWith(")"))
+            {
+                string name = line.Substring(1, line.Length - 2).Trim();
+                if (!Module1.InvokeLispFunction(name))
+                {
+                    Console.WriteLine("error: no function definition: " + name);
+                }
+                return;
+            }
             string[] words = line.Split(new[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries);
             if (s_verbs.TryGetValue(words[0], out Action<string[]> verb))
             {
@@ -50,7 +62,22 @@ namespace ExampleHost
                 }
                 return;
             }
-            Console.WriteLine("error: unknown verb '" + words[0] + "'");
+            if (words.Length == 1 && GcEdCommandStack.Run(words[0]))
+            {
+                return;
+            }
+            Console.WriteLine("Unknown command \"" + words[0] + "\".");
+        }
+
+        /// <summary>netload path: loads a plug-in assembly; the program processes it as it loads.</summary>
+        private static void NetLoad(string[] words)
+        {
+            if (words.Length != 2)
+            {
+                throw new ArgumentException("usage: netload <path>");
+            }
+            var assembly = System.Reflection.Assembly.LoadFrom(words[1]);
+            Console.WriteLine("loaded " + assembly.GetName().Name);
         }
     }
 }

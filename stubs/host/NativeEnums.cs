@@ -9,6 +9,8 @@ namespace Gcad
     {
         eOk = 0,
         eNotApplicable = 3,
+        eKeyNotFound = 5,
+        eDuplicateKey = 6,
     }
 
     /// <summary>Native prompt return codes.</summary>

@@ -143,6 +143,13 @@ namespace Solvania.Renvevel.ApplicationServices
                 //                
                 UnDefunCmdFun();
                 UnDefunLispFun();
+                // A disposed LISP handler stops following the documents, so no later activation
+                // defines its function again.
+                if (m_bLisp)
+                {
+                    Core.Application.DocumentManager.DocumentToBeDestroyed -= new DocumentCollectionEventHandler(OnDocumentToBeDestroyed);
+                    Core.Application.DocumentManager.DocumentActivated -= new DocumentCollectionEventHandler(OnDocumentActivated);
+                }
             }
         }
 
