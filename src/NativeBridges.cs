@@ -18,9 +18,3 @@ internal struct CPlotReactor { }
 internal struct CProfileMgrReactorImpl { }
 internal struct CGsReactorImpl { }
 internal struct RentaRoGsReactor { }
-
-namespace Solvania.Renvevel.ApplicationServices
-{
-    internal struct DocumentCollectionReactor { }
-    internal struct CDocumentReactor { }
-}

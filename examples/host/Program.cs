@@ -10,6 +10,9 @@ namespace ExampleHost
         private static readonly Dictionary<string, Action<string[]>> s_verbs = new Dictionary<string, Action<string[]>>
         {
             ["netload"] = NetLoad,
+            ["new"] = words => NewDocument(Argument(words, "new <document>")),
+            ["activate"] = words => GcApDocManager.Activate(Argument(words, "activate <document>")),
+            ["close"] = words => GcApDocManager.Close(Argument(words, "close <document>")),
         };
 
         private static int Main()
@@ -69,14 +72,24 @@ namespace ExampleHost
             Console.WriteLine("Unknown command \"" + words[0] + "\".");
         }
 
-        /// <summary>netload path: loads a plug-in assembly; the program processes it as it loads.</summary>
-        private static void NetLoad(string[] words)
+        private static unsafe void NewDocument(string name)
+        {
+            GcApDocManager.New(name);
+        }
+
+        private static string Argument(string[] words, string usage)
         {
             if (words.Length != 2)
             {
-                throw new ArgumentException("usage: netload <path>");
+                throw new ArgumentException("usage: " + usage);
             }
-            var assembly = System.Reflection.Assembly.LoadFrom(words[1]);
+            return words[1];
+        }
+
+        /// <summary>netload path: loads a plug-in assembly; the program processes it as it loads.</summary>
+        private static void NetLoad(string[] words)
+        {
+            var assembly = System.Reflection.Assembly.LoadFrom(Argument(words, "netload <path>"));
             Console.WriteLine("loaded " + assembly.GetName().Name);
         }
     }

@@ -1,6 +1,9 @@
 // A sample plug-in built against the library: an entry object, commands declared with its own
 // command-line attribute on a command class and on a per-document class, and a LISP function.
 using System;
+using System.Collections.Generic;
+using Solvania.Renvevel.ApplicationServices;
+using Solvania.Renvevel.ApplicationServices.Core;
 using Solvania.Renvevel.Runtime;
 
 [assembly: CommandClass(typeof(SamplePlugin.Commands))]
@@ -30,13 +33,28 @@ namespace SamplePlugin
 
     public sealed class Plugin : IExtensionApplication
     {
+        /// <summary>Documents are numbered in the order the plug-in first sees them.</summary>
+        private readonly Dictionary<Document, int> m_numbers = new Dictionary<Document, int>();
+
         public void Initialize()
         {
             Console.WriteLine("sample plug-in initialized");
+            Application.DocumentManager.DocumentActivated += OnDocumentActivated;
+        }
+
+        private void OnDocumentActivated(object sender, DocumentCollectionEventArgs e)
+        {
+            if (!m_numbers.TryGetValue(e.Document, out int number))
+            {
+                number = m_numbers.Count + 1;
+                m_numbers.Add(e.Document, number);
+            }
+            Console.WriteLine("document " + number + " activated");
         }
 
         public void Terminate()
         {
+            Application.DocumentManager.DocumentActivated -= OnDocumentActivated;
             Console.WriteLine("sample plug-in terminated");
         }
     }

@@ -81,6 +81,9 @@ internal partial class Module1
     [DllImport(Host)] internal static extern unsafe void InitDsdData(GcPlDSDData* data);
     [DllImport(Host)] internal static extern unsafe void DestroyDsdData(GcPlDSDData* data);
 
+    // Documents
+    [DllImport(Host)] internal static extern unsafe Gcad.ErrorStatus gcapUnlockDocument(GcApDocument* document);
+
     // User input and unit formatting
     [DllImport(Host)] internal static extern unsafe int gcedGetInput(char* result, ulong size);
     [DllImport(Host)] internal static extern unsafe int gcedGetKword(char* prompt, char* result, ulong size);

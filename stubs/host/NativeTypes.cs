@@ -145,9 +145,6 @@ internal struct GcGeBoundBlock2d { }
 internal struct GcGeEntity2d { }
 internal struct GcGiDrawable { }
 internal struct GcGiViewportDraw { }
-internal struct GcApDocument { }
-internal struct GcApDocumentIterator { }
-internal struct GcApDocManagerReactor { }
 internal struct GcApProfileManagerReactor { }
 internal struct GcApRecentDocument { }
 internal struct GcApLongTransactionManager { }

@@ -1,9 +1,15 @@
-using System;
-
 namespace Solvania.Renvevel.ApplicationServices
 {
     public sealed partial class DocumentLock
     {
-        private void removeLock() => throw new NotImplementedException("see issue: Documents: the document manager and its events");
+        /// <summary>Unlocks the document with the host once; a later call does nothing.</summary>
+        private unsafe void removeLock()
+        {
+            if (m_pDoc != null)
+            {
+                Module1.gcapUnlockDocument(m_pDoc.GetImpObj());
+                m_pDoc = null;
+            }
+        }
     }
 }
