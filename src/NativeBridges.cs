@@ -12,9 +12,6 @@ internal struct GcMgPointFilter { }
 internal struct GcMgInputContextReactor { }
 internal struct GcMgObjectFactoryBase { }
 internal struct GcMg3dDwfNavigationTreeNode { }
-internal struct GcMgExtractorReactor { }
-internal struct CApplicationReactorImpl { }
 internal struct CPlotReactor { }
-internal struct CProfileMgrReactorImpl { }
 internal struct CGsReactorImpl { }
 internal struct RentaRoGsReactor { }

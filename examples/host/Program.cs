@@ -13,6 +13,13 @@ namespace ExampleHost
             ["new"] = words => NewDocument(Argument(words, "new <document>")),
             ["activate"] = words => GcApDocManager.Activate(Argument(words, "activate <document>")),
             ["close"] = words => GcApDocManager.Close(Argument(words, "close <document>")),
+            ["setvar"] = words => GcEditor.SetVar(Arguments(words, 2, "setvar <name> <value>")[0], words[2]),
+            ["dblclick"] = DoubleClick,
+            ["closeall"] = words => { if (!GcEditor.CloseAll()) Console.WriteLine("close all vetoed"); },
+            ["idle"] = words => Module1.HostIdle(),
+            ["modal"] = Modal,
+            ["extract"] = words => GcDwgExtractor.Extractor.Extract(Argument(words, "extract <drawing>")),
+            ["profile"] = Profile,
         };
 
         private static int Main()
@@ -31,7 +38,12 @@ namespace ExampleHost
                 }
                 if (line == "quit")
                 {
-                    break;
+                    if (GcEditor.Quit())
+                    {
+                        break;
+                    }
+                    Console.WriteLine("quit vetoed");
+                    continue;
                 }
                 Run(line);
             }
@@ -79,11 +91,54 @@ namespace ExampleHost
 
         private static string Argument(string[] words, string usage)
         {
-            if (words.Length != 2)
+            return Arguments(words, 1, usage)[0];
+        }
+
+        private static string[] Arguments(string[] words, int count, string usage)
+        {
+            if (words.Length != count + 1)
             {
                 throw new ArgumentException("usage: " + usage);
             }
-            return words[1];
+            string[] arguments = new string[count];
+            Array.Copy(words, 1, arguments, 0, count);
+            return arguments;
+        }
+
+        private static void DoubleClick(string[] words)
+        {
+            string[] xyz = Arguments(words, 3, "dblclick <x> <y> <z>");
+            var invariant = System.Globalization.CultureInfo.InvariantCulture;
+            GcEditor.DoubleClick(double.Parse(xyz[0], invariant), double.Parse(xyz[1], invariant), double.Parse(xyz[2], invariant));
+        }
+
+        private static void Modal(string[] words)
+        {
+            string state = Argument(words, "modal on|off");
+            if (state != "on" && state != "off")
+            {
+                throw new ArgumentException("usage: modal on|off");
+            }
+            Module1.HostModal(state == "on");
+        }
+
+        private static void Profile(string[] words)
+        {
+            string[] arguments = Arguments(words, 2, "profile save|reset|change <name>");
+            switch (arguments[0])
+            {
+                case "save":
+                    GcApProfileManager.Save(arguments[1]);
+                    break;
+                case "reset":
+                    GcApProfileManager.Reset(arguments[1]);
+                    break;
+                case "change":
+                    GcApProfileManager.Change(arguments[1]);
+                    break;
+                default:
+                    throw new ArgumentException("usage: profile save|reset|change <name>");
+            }
         }
 
         /// <summary>netload path: loads a plug-in assembly; the program processes it as it loads.</summary>

@@ -7,6 +7,7 @@ using Solvania.Renvevel.ApplicationServices.Core;
 using Solvania.Renvevel.Runtime;
 
 [assembly: CommandClass(typeof(SamplePlugin.Commands))]
+[assembly: CommandClass(typeof(SamplePlugin.EventCommands))]
 [assembly: PerDocumentClass(typeof(SamplePlugin.DocumentCommands))]
 
 namespace SamplePlugin

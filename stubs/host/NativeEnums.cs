@@ -87,7 +87,17 @@ namespace GcGi
 
 namespace GcDwgExtractor
 {
-    public struct BeginExtractionEventArgs { }
-    public struct EndExtractionEventArgs { }
-    internal struct ExtractorReactor { }
+    /// <summary>The host's data for the start of an extraction: the drawing being extracted.</summary>
+    [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential)]
+    public unsafe struct BeginExtractionEventArgs
+    {
+        public char* m_drawing;
+    }
+
+    /// <summary>The host's data for the end of an extraction: the drawing that was extracted.</summary>
+    [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential)]
+    public unsafe struct EndExtractionEventArgs
+    {
+        public char* m_drawing;
+    }
 }

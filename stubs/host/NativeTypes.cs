@@ -145,11 +145,9 @@ internal struct GcGeBoundBlock2d { }
 internal struct GcGeEntity2d { }
 internal struct GcGiDrawable { }
 internal struct GcGiViewportDraw { }
-internal struct GcApProfileManagerReactor { }
 internal struct GcApRecentDocument { }
 internal struct GcApLongTransactionManager { }
 internal struct GcTransactionManager { }
-internal struct GcEditor { }
 
 /// <summary>The host's jig: drag outcomes from its acquire calls (keywords from kKW1 on).</summary>
 public struct GcEdJig
@@ -165,7 +163,6 @@ public struct GcEdJig
         kKW1 = 1,
     }
 }
-internal struct GcEditorReactor { }
 internal struct GcEdInputContextReactor { }
 /// <summary>The input point of a point monitor or filter, with what the host knows of it.</summary>
 [StructLayout(LayoutKind.Sequential)]
