@@ -8,6 +8,7 @@ using Solvania.Renvevel.Runtime;
 
 [assembly: CommandClass(typeof(SamplePlugin.Commands))]
 [assembly: CommandClass(typeof(SamplePlugin.EventCommands))]
+[assembly: CommandClass(typeof(SamplePlugin.PromptCommands))]
 [assembly: PerDocumentClass(typeof(SamplePlugin.DocumentCommands))]
 
 namespace SamplePlugin

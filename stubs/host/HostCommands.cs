@@ -96,8 +96,11 @@ internal static class GcEdCommandLine
 
 internal partial class Module1
 {
+    // Return codes of the host's user-input and conversion functions.
+    internal const int RTNONE = 5000;
     internal const int RTNORM = 5100;
     internal const int RTERROR = -5001;
+    internal const int RTCAN = -5002;
 
     private static readonly Dictionary<IntPtr, Dictionary<string, short>> s_lispNames = new Dictionary<IntPtr, Dictionary<string, short>>();
     private static readonly Dictionary<short, GcLispFunctionPtr> s_lispFunctions = new Dictionary<short, GcLispFunctionPtr>();

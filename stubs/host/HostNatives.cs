@@ -84,13 +84,7 @@ internal partial class Module1
     // Documents
     [DllImport(Host)] internal static extern unsafe Gcad.ErrorStatus gcapUnlockDocument(GcApDocument* document);
 
-    // User input and unit formatting
-    [DllImport(Host)] internal static extern unsafe int gcedGetInput(char* result, ulong size);
-    [DllImport(Host)] internal static extern unsafe int gcedGetKword(char* prompt, char* result, ulong size);
-    [DllImport(Host)] internal static extern unsafe int gcedGetShort(char* prompt, int* result);
-    [DllImport(Host)] internal static extern unsafe int gcdbRToS(double value, int unit, int precision, char* result, ulong size);
-    [DllImport(Host)] internal static extern unsafe int gcdbAngToS(double value, int unit, int precision, char* result, ulong size);
-    [DllImport(Host)] internal static extern unsafe int gcdbRawAngToS(double value, int unit, int precision, char* result, ulong size);
+    // User input
     [DllImport(Host)] internal static extern unsafe int gcedFindFile(char* name, char* result, ulong size);
 
     // COM and MFC

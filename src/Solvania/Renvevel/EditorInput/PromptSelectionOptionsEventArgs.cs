@@ -9,6 +9,13 @@ namespace Solvania.Renvevel.EditorInput
         private SelectionFilter mFilter;
         private Point3d[] mPoints;
 
+        internal PromptSelectionOptionsEventArgs(PromptSelectionOptions options, SelectionFilter filter, Point3d[] points)
+        {
+            mOptions = options;
+            mFilter = filter;
+            mPoints = points;
+        }
+
         /// <summary>
         /// Returns the points in the selection that can be modified by users.
         ///NOTE: Modifications on point values are invalid.

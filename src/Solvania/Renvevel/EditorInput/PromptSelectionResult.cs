@@ -10,6 +10,12 @@ namespace Solvania.Renvevel.EditorInput
         private PromptStatus mStatus;
         private SelectionSet mValue;
 
+        internal PromptSelectionResult(PromptStatus status, SelectionSet value)
+        {
+            mStatus = status;
+            mValue = value;
+        }
+
         public sealed override string ToString()
         {
             return ToString(null);
