@@ -9,6 +9,7 @@ using Solvania.Renvevel.Runtime;
 [assembly: CommandClass(typeof(SamplePlugin.Commands))]
 [assembly: CommandClass(typeof(SamplePlugin.EventCommands))]
 [assembly: CommandClass(typeof(SamplePlugin.PromptCommands))]
+[assembly: CommandClass(typeof(SamplePlugin.SelectionCommands))]
 [assembly: PerDocumentClass(typeof(SamplePlugin.DocumentCommands))]
 
 namespace SamplePlugin

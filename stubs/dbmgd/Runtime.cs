@@ -112,7 +112,27 @@ namespace Solvania.Renvevel.Runtime
         }
 
         /// <summary>The managed wrapper for a native runtime object.</summary>
-        public static RXObject Create(IntPtr unmanagedPointer, bool autoDelete) => throw new NotImplementedException("see issue: Selection sets, selection and input-point event data");
+        /// <summary>
+        /// The managed wrapper for a native runtime object, by the object's native class; null for
+        /// a null pointer.
+        /// </summary>
+        public static unsafe RXObject Create(IntPtr unmanagedPointer, bool autoDelete)
+        {
+            if (unmanagedPointer == IntPtr.Zero)
+            {
+                return null;
+            }
+            string nativeClass = GcRxObject.Vtbl<GcRxObjectVtbl>((void*)unmanagedPointer).className;
+            switch (nativeClass)
+            {
+                case "AcGiViewportDraw":
+                    return new GraphicsInterface.ViewportDraw(unmanagedPointer, autoDelete);
+                case "AcGiWorldDraw":
+                    return new GraphicsInterface.WorldDraw(unmanagedPointer, autoDelete);
+                default:
+                    throw new InvalidOperationException("no managed wrapper for native class " + nativeClass);
+            }
+        }
 
         /// <summary>The runtime class of a managed wrapper type; one per type.</summary>
         public static RXClass GetClass(Type type)

@@ -29,6 +29,9 @@ internal unsafe struct GcRxObject
 /// <summary>The virtual functions of a runtime object; destroy runs when the last reference goes.</summary>
 internal abstract unsafe class GcRxObjectVtbl
 {
+    /// <summary>The name of the object's native class.</summary>
+    public virtual string className => "AcRxObject";
+
     public virtual void destroy(GcRxObject* self)
     {
     }

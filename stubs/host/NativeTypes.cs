@@ -68,8 +68,14 @@ internal struct ads_name
 [StructLayout(LayoutKind.Sequential, Size = 48)]
 internal struct GcString { }
 
+/// <summary>A path to a subentity: the ids from the outermost container down, and the subentity.</summary>
 [StructLayout(LayoutKind.Sequential, Size = 56)]
-internal struct GcDbFullSubentPath { }
+internal struct GcDbFullSubentPath
+{
+    public ObjectIdArray m_objectIds;
+    public int m_subentType;
+    public long m_subentIndex;
+}
 
 [StructLayout(LayoutKind.Sequential, Size = 32)]
 internal struct GcApRecentDocumentIterator { }
@@ -144,7 +150,6 @@ internal struct GcGePlane { }
 internal struct GcGeBoundBlock2d { }
 internal struct GcGeEntity2d { }
 internal struct GcGiDrawable { }
-internal struct GcGiViewportDraw { }
 internal struct GcApRecentDocument { }
 internal struct GcApLongTransactionManager { }
 internal struct GcTransactionManager { }
@@ -202,7 +207,6 @@ internal unsafe struct GcEdInputPointFilterResult
 internal struct GcEdInputPointMonitor { }
 internal struct GcEdInputPointMonitorResult { }
 internal struct GcEdSSGetFilter { }
-internal struct GcEdSelectionSetService { }
 internal struct GcEdSysVarIterator { }
 internal struct GcEdUIContext { }
 internal struct GcGsManager { }

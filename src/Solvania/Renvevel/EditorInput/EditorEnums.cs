@@ -17,9 +17,14 @@ namespace Solvania.Renvevel.EditorInput
         Keyword = -5005,
     }
 
-    /// <summary>How an object was selected.</summary>
+    /// <summary>How an object was selected; numbered as the host numbers its selection methods.</summary>
     public enum SelectionMethod
     {
+        NonGraphical = 0,
+        PickPoint = 1,
+        Window = 2,
+        Crossing = 3,
+        Fence = 4,
     }
 
     /// <summary>Selection-set flags, as the host passes them (cast from its number).</summary>
@@ -28,9 +33,12 @@ namespace Solvania.Renvevel.EditorInput
     {
     }
 
-    /// <summary>The kind of a pick point.</summary>
+    /// <summary>The kind of a pick point; numbered as the host's.</summary>
     public enum PickPointKind
     {
+        InfiniteLine = 0,
+        Ray = 1,
+        LineSegment = 2,
     }
 
     /// <summary>Input controls of a jig prompt.</summary>

@@ -1,9 +1,21 @@
-using System;
-
 namespace Solvania.Renvevel.EditorInput
 {
     public sealed partial class EditorUserInteraction
     {
-        private void DisposeInternal() => throw new NotImplementedException("see issue: Selection sets, selection and input-point event data");
+        /// <summary>Holds the native interaction the host started; ending it releases that.</summary>
+        internal unsafe EditorUserInteraction(GcMgUserInteraction* interaction)
+        {
+            m_pMgUI = interaction;
+        }
+
+        /// <summary>Releases the native interaction once; later calls do nothing.</summary>
+        private unsafe void DisposeInternal()
+        {
+            if (m_pMgUI != null)
+            {
+                Module1.ReleaseUserInteraction(m_pMgUI, 1);
+                m_pMgUI = null;
+            }
+        }
     }
 }
