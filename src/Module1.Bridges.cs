@@ -1,7 +1,5 @@
 using System;
 using System.Runtime.InteropServices;
-using Solvania.Renvevel.DatabaseServices;
-using Solvania.Renvevel.EditorInput;
 
 internal partial class Module1
 {
@@ -17,8 +15,4 @@ internal partial class Module1
         gcHandle.Free();
         *(long*)handle = 0L;
     }
-
-    internal static unsafe void* flt(GcMgDrawJig* jig, DrawJig drawJig) => throw new NotImplementedException("see issue: Jigs and transients");
-
-    internal static unsafe void* fly(GcMgEntityJig* jig, EntityJig entityJig, Entity entity) => throw new NotImplementedException("see issue: Jigs and transients");
 }

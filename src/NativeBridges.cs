@@ -2,9 +2,6 @@
 // for one managed object (a jig, a transient, a reactor). Their layouts and callbacks are filled in
 // by the jobs that use them.
 
-internal struct GcMgJig { }
-internal struct GcMgDrawJig { }
-internal struct GcMgEntityJig { }
 internal struct GcMgTransient { }
 internal struct GcMgUserInteraction { }
 internal struct GcMgPointMonitor { }

@@ -10,6 +10,7 @@ using Solvania.Renvevel.Runtime;
 [assembly: CommandClass(typeof(SamplePlugin.EventCommands))]
 [assembly: CommandClass(typeof(SamplePlugin.PromptCommands))]
 [assembly: CommandClass(typeof(SamplePlugin.SelectionCommands))]
+[assembly: CommandClass(typeof(SamplePlugin.JigCommands))]
 [assembly: PerDocumentClass(typeof(SamplePlugin.DocumentCommands))]
 
 namespace SamplePlugin

@@ -117,6 +117,36 @@ namespace Solvania.Renvevel.DatabaseServices
         }
     }
 
+    /// <summary>A line: a host entity with two end points, owned by this wrapper.</summary>
+    public sealed class Line : Entity
+    {
+        public unsafe Line(Geometry.Point3d startPoint, Geometry.Point3d endPoint)
+            : base((IntPtr)Module1.@new((ulong)sizeof(GcDbLine)), true)
+        {
+            StartPoint = startPoint;
+            EndPoint = endPoint;
+        }
+
+        private unsafe GcDbLine* Native => (GcDbLine*)UnmanagedObject;
+
+        public unsafe Geometry.Point3d StartPoint
+        {
+            get => new Geometry.Point3d(Native->m_start.x, Native->m_start.y, Native->m_start.z);
+            set => Native->m_start = new GcGePoint3d { x = value.X, y = value.Y, z = value.Z };
+        }
+
+        public unsafe Geometry.Point3d EndPoint
+        {
+            get => new Geometry.Point3d(Native->m_end.x, Native->m_end.y, Native->m_end.z);
+            set => Native->m_end = new GcGePoint3d { x = value.X, y = value.Y, z = value.Z };
+        }
+
+        protected override unsafe void DeleteUnmanagedObject()
+        {
+            Module1.delete(Native, (ulong)sizeof(GcDbLine));
+        }
+    }
+
     /// <summary>A list of object ids.</summary>
     public sealed class ObjectIdCollection : List<ObjectId>
     {

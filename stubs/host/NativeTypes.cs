@@ -154,20 +154,6 @@ internal struct GcApRecentDocument { }
 internal struct GcApLongTransactionManager { }
 internal struct GcTransactionManager { }
 
-/// <summary>The host's jig: drag outcomes from its acquire calls (keywords from kKW1 on).</summary>
-public struct GcEdJig
-{
-    public enum DragStatus
-    {
-        kModeless = -17,
-        kNoChange = -6,
-        kCancel = -4,
-        kOther = -3,
-        kNull = -1,
-        kNormal = 0,
-        kKW1 = 1,
-    }
-}
 internal struct GcEdInputContextReactor { }
 /// <summary>The input point of a point monitor or filter, with what the host knows of it.</summary>
 [StructLayout(LayoutKind.Sequential)]

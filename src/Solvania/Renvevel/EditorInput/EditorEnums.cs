@@ -69,9 +69,12 @@ namespace Solvania.Renvevel.EditorInput
     {
     }
 
-    /// <summary>What a jig's sampler found.</summary>
+    /// <summary>What a jig's sampler found: a new sample, the same as before, or a cancel.</summary>
     public enum SamplerStatus
     {
+        OK = 0,
+        NoChange = 1,
+        Cancel = 2,
     }
 
     /// <summary>Keywords added to the minimal list of a selection prompt.</summary>

@@ -84,11 +84,16 @@ public abstract class Jig
     /// <summary>
     /// Initializes a new instance of the <see cref="Jig"/> class.
     /// </summary>
-    internal unsafe Jig()
+    /// <summary>
+    /// The entity of an entity jig, stored before the native jig is made from it.
+    /// </summary>
+    private protected readonly Entity mJigEntity;
+
+    internal unsafe Jig(Entity jigEntity = null)
     {
-        // This virtual call runs before any derived constructor body. Overrides therefore see
-        // their own fields still unset, unless the fields were assigned in the derived constructor
-        // before it chains here.
+        // This virtual call runs before any derived constructor body, so what the native jig
+        // needs comes in through this constructor.
+        mJigEntity = jigEntity;
         mpImpl = (GcEdJig*)CreateImpJig();
         // The prompts object is created after the native jig and holds a back-reference to this
         // jig.
@@ -176,7 +181,7 @@ public abstract class EntityJig : Jig
     /// Initializes a new instance of the <see cref="EntityJig" /> class.
     /// </summary>
     /// <param name="entity">The entity.</param>
-    protected internal EntityJig(Entity entity) { mEntity = entity; }
+    protected internal EntityJig(Entity entity) : base(entity) { mEntity = entity; }
 
     #region "interop"
     /// <summary>
@@ -207,9 +212,9 @@ public abstract class EntityJig : Jig
         {
             if (obj != default)
             {
-                // mEntity is read here, but CreateImpJig runs from the base Jig constructor before
-                // the EntityJig constructor body has assigned it. At this point it is still null.
-                return (GcMgJig*)Module1.fly(obj, this, mEntity);
+                // CreateImpJig runs from the base Jig constructor before the EntityJig constructor
+                // body has assigned mEntity, so the entity comes from the base.
+                return (GcMgJig*)Module1.fly(obj, this, mJigEntity);
             }
             return default;
         }

@@ -141,7 +141,7 @@ public sealed class JigPromptStringOptions : JigPromptOptions
     {
         get
         {
-            // This unboxes the shared worker as a string. It returns null if no default was set.
+            // This reads the shared worker as a string. It throws if no default was set.
             return (string)DefaultValueWorker;
         }
         set
