@@ -9,6 +9,5 @@ internal struct GcMgPointFilter { }
 internal struct GcMgInputContextReactor { }
 internal struct GcMgObjectFactoryBase { }
 internal struct GcMg3dDwfNavigationTreeNode { }
-internal struct CPlotReactor { }
 internal struct CGsReactorImpl { }
 internal struct RentaRoGsReactor { }

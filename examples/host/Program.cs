@@ -20,6 +20,7 @@ namespace ExampleHost
             ["modal"] = Modal,
             ["extract"] = words => GcDwgExtractor.Extractor.Extract(Argument(words, "extract <drawing>")),
             ["profile"] = Profile,
+            ["plot"] = Plot,
         };
 
         private static int Main()
@@ -120,6 +121,22 @@ namespace ExampleHost
                 throw new ArgumentException("usage: modal on|off");
             }
             Module1.HostModal(state == "on");
+        }
+
+        /// <summary>plot document pages: a plot run; plot cancel: a run cancelled in its first page.</summary>
+        private static void Plot(string[] words)
+        {
+            if (words.Length == 2 && words[1] == "cancel")
+            {
+                GcPlPlotReactorMgr.Plot("Drawing", 1, true);
+                return;
+            }
+            string[] arguments = Arguments(words, 2, "plot <document> <pages> | plot cancel");
+            if (!int.TryParse(arguments[1], out int pages) || pages < 1)
+            {
+                throw new ArgumentException("usage: plot <document> <pages> | plot cancel");
+            }
+            GcPlPlotReactorMgr.Plot(arguments[0], pages, false);
         }
 
         private static void Profile(string[] words)

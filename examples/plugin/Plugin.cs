@@ -11,6 +11,7 @@ using Solvania.Renvevel.Runtime;
 [assembly: CommandClass(typeof(SamplePlugin.PromptCommands))]
 [assembly: CommandClass(typeof(SamplePlugin.SelectionCommands))]
 [assembly: CommandClass(typeof(SamplePlugin.JigCommands))]
+[assembly: CommandClass(typeof(SamplePlugin.PlotCommands))]
 [assembly: PerDocumentClass(typeof(SamplePlugin.DocumentCommands))]
 
 namespace SamplePlugin

@@ -1,11 +1,85 @@
-// Stand-in for the native CAD program (the host): its plot reactor manager.
+// Stand-in for the native CAD program (the host): its plot reactor manager, its plot runs and the
+// plot objects it hands to the reactors. A plot run calls the registered plot reactors in order:
+// begin plot, begin document, per page begin and end page, end document, end plot. A cancelled
+// run stops in its first page: page cancelled, end page, plot cancelled, end document, end plot,
+// with the cancelled statuses.
 using System;
-using System.Collections.Generic;
+using System.Runtime.InteropServices;
+
+/// <summary>A plot reactor: the header of a runtime object.</summary>
+[StructLayout(LayoutKind.Sequential)]
+internal struct GcPlPlotReactor
+{
+    public GcRxObject m_header;
+
+    internal enum PlotType
+    {
+        kPlot = 0,
+        kPreview = 1,
+    }
+}
+
+/// <summary>The notifications of a plot reactor.</summary>
+internal abstract unsafe class GcPlPlotReactorVtbl : GcRxObjectVtbl
+{
+    public virtual void beginPlot(GcPlPlotReactor* self, GcPlPlotProgress* progress, GcPlPlotReactor.PlotType type) { }
+    public virtual void beginDocument(GcPlPlotReactor* self, GcPlPlotInfo* plotInfo, char* documentName, int copies, bool plotToFile, char* fileName) { }
+    public virtual void beginPage(GcPlPlotReactor* self, GcPlPlotPageInfo* pageInfo, GcPlPlotInfo* plotInfo, bool lastPage) { }
+    public virtual void endPage(GcPlPlotReactor* self, GcPlPlotProgress.SheetCancelStatus status) { }
+    public virtual void endDocument(GcPlPlotReactor* self, GcPlPlotProgress.PlotCancelStatus status) { }
+    public virtual void endPlot(GcPlPlotReactor* self, GcPlPlotProgress.PlotCancelStatus status) { }
+    public virtual void plotCancelled(GcPlPlotReactor* self) { }
+    public virtual void pageCancelled(GcPlPlotReactor* self) { }
+}
+
+/// <summary>What is being plotted: the number of pages.</summary>
+[StructLayout(LayoutKind.Sequential)]
+internal struct GcPlPlotInfo
+{
+    public int m_pages;
+}
+
+/// <summary>The page being plotted: its number, from 1.</summary>
+[StructLayout(LayoutKind.Sequential)]
+internal struct GcPlPlotPageInfo
+{
+    public int m_page;
+}
+
+/// <summary>A plot engine; destroy frees it.</summary>
+[StructLayout(LayoutKind.Sequential)]
+internal unsafe struct GcPlPlotEngine
+{
+    public int m_busy;
+
+    public void destroy()
+    {
+        fixed (GcPlPlotEngine* self = &this)
+        {
+            Module1.delete(self, (ulong)sizeof(GcPlPlotEngine));
+        }
+    }
+}
+
+/// <summary>A plot progress dialog; destroy frees it.</summary>
+[StructLayout(LayoutKind.Sequential, Size = 8)]
+internal unsafe struct GcPlPlotProgressDialog
+{
+    public GcPlPlotProgress m_progress;
+
+    public void destroy()
+    {
+        fixed (GcPlPlotProgressDialog* self = &this)
+        {
+            Module1.delete(self, (ulong)sizeof(GcPlPlotProgressDialog));
+        }
+    }
+}
 
 internal unsafe struct GcPlPlotReactorMgr
 {
     private static GcPlPlotReactorMgr* s_manager;
-    private static readonly List<IntPtr> s_reactors = new List<IntPtr>();
+    internal static readonly HostReactorList s_reactors = new HostReactorList();
 
     public static GcPlPlotReactorMgr* gcplPlotReactorMgrPtr()
     {
@@ -16,13 +90,63 @@ internal unsafe struct GcPlPlotReactorMgr
         return s_manager;
     }
 
-    public void addReactor(GcPlPlotReactor* reactor)
+    public void addReactor(GcPlPlotReactor* reactor) => s_reactors.Add(reactor);
+
+    public void removeReactor(GcPlPlotReactor* reactor) => s_reactors.Remove(reactor);
+
+    // ---- the host's own operation ----
+
+    /// <summary>Plots a document of some pages, or a run cancelled in its first page.</summary>
+    public static void Plot(string document, int pages, bool cancel)
     {
-        s_reactors.Add((IntPtr)reactor);
+        var progress = (GcPlPlotProgress*)Module1.@new((ulong)sizeof(GcPlPlotProgress));
+        var info = (GcPlPlotInfo*)Module1.@new((ulong)sizeof(GcPlPlotInfo));
+        var page = (GcPlPlotPageInfo*)Module1.@new((ulong)sizeof(GcPlPlotPageInfo));
+        char* name = (char*)Marshal.StringToHGlobalUni(document);
+        char* file = (char*)Marshal.StringToHGlobalUni(string.Empty);
+        info->m_pages = pages;
+        try
+        {
+            Notify(r => r.Vtbl.beginPlot(r.Self, progress, GcPlPlotReactor.PlotType.kPlot));
+            Notify(r => r.Vtbl.beginDocument(r.Self, info, name, 1, false, file));
+            for (int number = 1; number <= pages; number++)
+            {
+                page->m_page = progress->m_page = number;
+                Notify(r => r.Vtbl.beginPage(r.Self, page, info, number == pages));
+                if (cancel)
+                {
+                    Notify(r => r.Vtbl.pageCancelled(r.Self));
+                    Notify(r => r.Vtbl.endPage(r.Self, GcPlPlotProgress.SheetCancelStatus.kSheetCanceledByCancelButton));
+                    Notify(r => r.Vtbl.plotCancelled(r.Self));
+                    break;
+                }
+                Notify(r => r.Vtbl.endPage(r.Self, GcPlPlotProgress.SheetCancelStatus.kSheetContinue));
+            }
+            var status = cancel ? GcPlPlotProgress.PlotCancelStatus.kPlotCanceledByCaller : GcPlPlotProgress.PlotCancelStatus.kPlotContinue;
+            Notify(r => r.Vtbl.endDocument(r.Self, status));
+            Notify(r => r.Vtbl.endPlot(r.Self, status));
+        }
+        finally
+        {
+            Marshal.FreeHGlobal((IntPtr)name);
+            Marshal.FreeHGlobal((IntPtr)file);
+            Module1.delete(page, 0);
+            Module1.delete(info, 0);
+            Module1.delete(progress, 0);
+        }
     }
 
-    public void removeReactor(GcPlPlotReactor* reactor)
+    private struct Reactor
     {
-        s_reactors.Remove((IntPtr)reactor);
+        public GcPlPlotReactorVtbl Vtbl;
+        public GcPlPlotReactor* Self;
+    }
+
+    private static void Notify(Action<Reactor> notification)
+    {
+        foreach (IntPtr reactor in s_reactors.Snapshot())
+        {
+            notification(new Reactor { Vtbl = GcRxObject.Vtbl<GcPlPlotReactorVtbl>((void*)reactor), Self = (GcPlPlotReactor*)reactor });
+        }
     }
 }

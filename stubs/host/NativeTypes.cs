@@ -201,16 +201,12 @@ internal struct GcGsView { }
 internal struct GcGsGraphicsKernel { }
 internal struct GcGsReactor { }
 internal struct GcGsReactorEx { }
-internal struct GcPlPlotReactor
-{
-    internal enum PlotType
-    {
-        kPlot = 0,
-        kPreview = 1,
-    }
-}
+/// <summary>The progress of a plot: the page being plotted (8 bytes, as the program frees it).</summary>
+[StructLayout(LayoutKind.Sequential, Size = 8)]
 internal struct GcPlPlotProgress
 {
+    public int m_page;
+
     internal enum SheetCancelStatus
     {
         kSheetContinue = 0,
@@ -223,11 +219,7 @@ internal struct GcPlPlotProgress
         kPlotCanceledByCaller = 1,
     }
 }
-internal struct GcPlPlotProgressDialog { }
-internal struct GcPlPlotInfo { }
-internal struct GcPlPlotPageInfo { }
 internal struct GcPlPlotInfoValidator { }
-internal struct GcPlPlotEngine { }
 internal struct GcPlPlotConfig { }
 internal struct GcPlPlotConfigInfo { }
 internal struct GcPlDSDData { }

@@ -26,6 +26,9 @@ namespace Solvania.Renvevel.PlottingServices
     /// <summary>How a plot preview ended; numbered as the host's preview end status.</summary>
     public enum PreviewEndPlotStatus
     {
+        Normal = 0,
+        Plot = 1,
+        Cancel = 2,
     }
 
     /// <summary>The status a plot job reports to the application.</summary>

@@ -26,7 +26,7 @@ namespace Solvania.Renvevel.PlottingServices
     /// returns to zero.
     /// </summary>
     private static int m_nHandlers = 0;
-    private unsafe CPlotReactor * m_pPlotReactor;
+    private static unsafe CPlotReactor * m_pPlotReactor;
 
     /// <summary>
     /// Called by every remove accessor after the delegate is taken off its list, so the count
@@ -52,13 +52,11 @@ namespace Solvania.Renvevel.PlottingServices
     }
 
     /// <summary>
-    /// Resets the shared handler count to zero each time an instance is constructed, whatever other
-    /// instances have subscribed.
+    /// Every instance shares the handler lists, the handler count and the native reactor, so
+    /// constructing one (as each raised plot event does) leaves them as they are.
     /// </summary>
     public unsafe PlotReactorManager()
     {
-      m_nHandlers = 0;
-      m_pPlotReactor = (CPlotReactor *)IntPtr.Zero;
     }
 
     public event PageCancelledEventHandler PageCancelled
