@@ -9,5 +9,3 @@ internal struct GcMgPointFilter { }
 internal struct GcMgInputContextReactor { }
 internal struct GcMgObjectFactoryBase { }
 internal struct GcMg3dDwfNavigationTreeNode { }
-internal struct CGsReactorImpl { }
-internal struct RentaRoGsReactor { }

@@ -63,7 +63,6 @@ internal partial class Module1
     [DllImport(Host)] internal static extern unsafe void ftm(GcMgTransient* transient);
     [DllImport(Host)] internal static extern unsafe RxObjectBlock* fuc(RxObjectBlock* block);
     [DllImport(Host)] internal static extern unsafe void fum(GccoremgdModule* module);
-    [DllImport(Host)] internal static extern unsafe void* fvc(long module);
     [DllImport(Host)] internal static extern unsafe void enw(GcRxValue* target, GcRxValue* source, [MarshalAs(UnmanagedType.U1)] bool flag);
     [DllImport(Host)] internal static extern unsafe void* gcrxGetService(int service);
     [DllImport(Host)] internal static extern unsafe void* gCurDocCtx();

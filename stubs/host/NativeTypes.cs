@@ -134,7 +134,6 @@ internal unsafe struct GcPlPlotConfigInfoArray
 
 internal struct GcBaseObjectPtr { }
 internal struct GcRxEventReactor { }
-internal struct GcRxModule { }
 internal struct GcRxDbCoreSvr { }
 internal struct GcDbDatabase { }
 internal struct GcDbObject { }
@@ -195,11 +194,6 @@ internal struct GcEdInputPointMonitorResult { }
 internal struct GcEdSSGetFilter { }
 internal struct GcEdSysVarIterator { }
 internal struct GcEdUIContext { }
-internal struct GcGsManager { }
-internal struct GcGsModule { }
-internal struct GcGsView { }
-internal struct GcGsGraphicsKernel { }
-internal struct GcGsReactor { }
 internal struct GcGsReactorEx { }
 /// <summary>The progress of a plot: the page being plotted (8 bytes, as the program frees it).</summary>
 [StructLayout(LayoutKind.Sequential, Size = 8)]

@@ -2,16 +2,17 @@ using System;
 
 namespace Solvania.Renvevel.GraphicsSystem
 {
+    /// <summary>A module over the host's runtime module object.</summary>
     public partial class ImpModule
     {
-        public override void Unload() => throw new NotImplementedException("see issue: Graphics system: manager, GS module and module wrappers");
+        public override unsafe void Unload() => GetImpObj()->unload();
 
-        public override void Initialize() => throw new NotImplementedException("see issue: Graphics system: manager, GS module and module wrappers");
+        public override unsafe void Initialize() => GetImpObj()->initialize();
 
-        public override void Uninitialize() => throw new NotImplementedException("see issue: Graphics system: manager, GS module and module wrappers");
+        public override unsafe void Uninitialize() => GetImpObj()->uninitialize();
 
-        public override string Name => throw new NotImplementedException("see issue: Graphics system: manager, GS module and module wrappers");
+        public override unsafe string Name => new string(GetImpObj()->moduleName());
 
-        public override IntPtr Handle => throw new NotImplementedException("see issue: Graphics system: manager, GS module and module wrappers");
+        public override unsafe IntPtr Handle => GetImpObj()->handle();
     }
 }
