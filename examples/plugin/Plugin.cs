@@ -12,6 +12,7 @@ using Solvania.Renvevel.Runtime;
 [assembly: CommandClass(typeof(SamplePlugin.SelectionCommands))]
 [assembly: CommandClass(typeof(SamplePlugin.JigCommands))]
 [assembly: CommandClass(typeof(SamplePlugin.PlotCommands))]
+[assembly: CommandClass(typeof(SamplePlugin.UnitCommands))]
 [assembly: PerDocumentClass(typeof(SamplePlugin.DocumentCommands))]
 
 namespace SamplePlugin

@@ -9,6 +9,7 @@ namespace Solvania.Renvevel.Runtime
     {
         OK = 0,
         NotImplementedYet = 2,
+        InvalidInput = 3,
     }
 
     /// <summary>The API's exception: a status code and its name as the message.</summary>

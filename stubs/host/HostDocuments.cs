@@ -96,6 +96,7 @@ internal unsafe struct GcApDocManager
         var document = (GcApDocument*)Module1.@new((ulong)sizeof(GcApDocument));
         document->m_fileName = (char*)Marshal.StringToHGlobalUni(name);
         s_documents.Add((IntPtr)document);
+        GcApRecentDocumentIterator.Opened(name);
         Notify((vtbl, self) => vtbl.documentCreated(self, document));
         Activate(document);
         return document;
@@ -169,5 +170,41 @@ internal unsafe struct GcApDocManager
             var self = (GcApDocManagerReactor*)reactor;
             notification(GcRxObject.Vtbl<GcApDocManagerReactorVtbl>(self), self);
         }
+    }
+}
+
+/// <summary>A recently opened drawing: its path, a native string.</summary>
+[StructLayout(LayoutKind.Sequential)]
+internal unsafe struct GcApRecentDocument
+{
+    public char* m_path;
+
+    public char* path() => m_path;
+}
+
+/// <summary>Walks the recently opened drawings, the last opened first.</summary>
+[StructLayout(LayoutKind.Sequential, Size = 32)]
+internal unsafe struct GcApRecentDocumentIterator
+{
+    public int m_index;
+
+    internal static readonly List<IntPtr> s_recent = new List<IntPtr>();
+
+    public bool done() => m_index >= s_recent.Count;
+    public void step() => m_index++;
+    public void reset() => m_index = 0;
+    public GcApRecentDocument* document() => done() ? null : (GcApRecentDocument*)s_recent[m_index];
+
+    /// <summary>The host records a drawing it opened.</summary>
+    internal static void Opened(string path)
+    {
+        var recent = (GcApRecentDocument*)Module1.@new((ulong)sizeof(GcApRecentDocument));
+        recent->m_path = (char*)Marshal.StringToHGlobalUni(path);
+        s_recent.Insert(0, (IntPtr)recent);
+    }
+
+    internal static GcApRecentDocumentIterator* Create()
+    {
+        return (GcApRecentDocumentIterator*)Module1.@new((ulong)sizeof(GcApRecentDocumentIterator));
     }
 }

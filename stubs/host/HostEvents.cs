@@ -97,6 +97,26 @@ internal sealed unsafe class HostReactorList
     public IntPtr[] Snapshot() => m_reactors.ToArray();
 }
 
+/// <summary>Walks the host's system variables in name order.</summary>
+[StructLayout(LayoutKind.Sequential)]
+internal struct GcEdSysVarIterator
+{
+    public int m_index;
+
+    private static string[] Names()
+    {
+        var names = new List<string>(GcEditor.s_sysVars.Keys);
+        names.Sort(StringComparer.Ordinal);
+        return names.ToArray();
+    }
+
+    public bool done() => m_index >= GcEditor.s_sysVars.Count;
+    public void step() => m_index++;
+    public void reset() => m_index = 0;
+    public string name() => Names()[m_index];
+    public string value() => GcEditor.s_sysVars[name()];
+}
+
 internal unsafe struct GcEditor
 {
     private static GcEditor* s_editor;
@@ -380,5 +400,13 @@ internal partial class Module1
             }
         }
         return false;
+    }
+}
+
+internal partial class Module1
+{
+    internal static unsafe GcEdSysVarIterator* gcedNewSysVarIterator()
+    {
+        return (GcEdSysVarIterator*)@new((ulong)sizeof(GcEdSysVarIterator));
     }
 }

@@ -77,8 +77,7 @@ internal struct GcDbFullSubentPath
     public long m_subentIndex;
 }
 
-[StructLayout(LayoutKind.Sequential, Size = 32)]
-internal struct GcApRecentDocumentIterator { }
+
 
 /// <summary>A native runtime value: its type pointer sits at offset 0.</summary>
 [StructLayout(LayoutKind.Sequential, Size = 16)]
@@ -149,7 +148,6 @@ internal struct GcGePlane { }
 internal struct GcGeBoundBlock2d { }
 internal struct GcGeEntity2d { }
 internal struct GcGiDrawable { }
-internal struct GcApRecentDocument { }
 internal struct GcApLongTransactionManager { }
 internal struct GcTransactionManager { }
 
@@ -192,7 +190,6 @@ internal unsafe struct GcEdInputPointFilterResult
 internal struct GcEdInputPointMonitor { }
 internal struct GcEdInputPointMonitorResult { }
 internal struct GcEdSSGetFilter { }
-internal struct GcEdSysVarIterator { }
 internal struct GcEdUIContext { }
 internal struct GcGsReactorEx { }
 /// <summary>The progress of a plot: the page being plotted (8 bytes, as the program frees it).</summary>

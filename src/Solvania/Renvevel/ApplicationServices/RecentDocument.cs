@@ -16,6 +16,15 @@ namespace Solvania.Renvevel.ApplicationServices
     private string m_sCurrentlyOpenBy;
     private BitmapSource m_preview;
     private unsafe GcApRecentDocument* m_pImpObj;
+
+    /// <summary>
+    /// The recent document the host lists natively; the host knows its path only.
+    /// </summary>
+    internal unsafe RecentDocument(GcApRecentDocument* pImpObj)
+    {
+      m_pImpObj = pImpObj;
+      m_sPath = new string(pImpObj->path());
+    }
     
     /// <summary>
     /// Initializes a new instance of the RecentDocument class.

@@ -2,12 +2,40 @@ using System;
 
 namespace Solvania.Renvevel.ApplicationServices
 {
+    /// <summary>Walks the host's recently opened documents over a native iterator.</summary>
     internal partial class RecentDocumentIterator
     {
-        public object Current => throw new NotImplementedException("see issue: Units, system variables, recent documents, long transactions, windows and the rest");
+        internal unsafe RecentDocumentIterator(GcApRecentDocumentIterator* iterator, bool autoDelete)
+            : base((IntPtr)iterator, autoDelete)
+        {
+            m_bBeforeFirst = true;
+        }
 
-        public bool MoveNext() => throw new NotImplementedException("see issue: Units, system variables, recent documents, long transactions, windows and the rest");
+        public unsafe object Current
+        {
+            get
+            {
+                GcApRecentDocumentIterator* iterator = GetImpObj();
+                if (m_bBeforeFirst || iterator->done())
+                    throw new InvalidOperationException();
+                return new RecentDocument(iterator->document());
+            }
+        }
 
-        public void Reset() => throw new NotImplementedException("see issue: Units, system variables, recent documents, long transactions, windows and the rest");
+        /// <summary>The first call stands on the first document; false past the last one.</summary>
+        public unsafe bool MoveNext()
+        {
+            if (m_bBeforeFirst)
+                m_bBeforeFirst = false;
+            else
+                GetImpObj()->step();
+            return !GetImpObj()->done();
+        }
+
+        public unsafe void Reset()
+        {
+            GetImpObj()->reset();
+            m_bBeforeFirst = true;
+        }
     }
 }

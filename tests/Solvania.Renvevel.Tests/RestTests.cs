@@ -1,0 +1,136 @@
+using System;
+using System.Collections.Generic;
+using Solvania.Renvevel.Runtime;
+using Xunit;
+using App = Solvania.Renvevel.ApplicationServices.Core.Application;
+
+namespace Solvania.Renvevel.Tests
+{
+    public class RestTests
+    {
+        [Fact]
+        public void ValuesConvertToTheHostsUnitsAndBack()
+        {
+            Assert.Equal("12.5000", Converter.DistanceToString(12.5));
+            Assert.Equal(12.5, Converter.StringToDistance("12.5000"));
+            Assert.Equal("29", Converter.AngleToString(0.5));
+            Assert.Equal(29 * Math.PI / 180, Converter.StringToAngle("29"), 12);
+            Assert.Equal("0.5000r", Converter.RawAngleToString(0.5, AngularUnitFormat.Radians, 4));
+            Assert.Equal(0.5, Converter.StringToRawAngle("0.5r", AngularUnitFormat.Current));
+            var error = Assert.Throws<Runtime.Exception>(() => Converter.StringToDistance("abc"));
+            Assert.Equal(ErrorStatus.InvalidInput, error.ErrorStatus);
+        }
+
+        [Fact]
+        public void PrecisionAndUnitFormatShapeTheText()
+        {
+            Assert.Equal("12.50", Converter.DistanceToString(12.5, DistanceUnitFormat.Decimal, 2));
+            Assert.Equal("1.25E+01", Converter.DistanceToString(12.5, DistanceUnitFormat.Scientific, 2));
+            Assert.Equal("1'-0.50\"", Converter.DistanceToString(12.5, DistanceUnitFormat.Engineering, 2));
+            Assert.Equal("-1'-0 1/2\"", Converter.DistanceToString(-12.5, DistanceUnitFormat.Architectural, 4));
+            Assert.Equal("12 1/2", Converter.DistanceToString(12.5, DistanceUnitFormat.Fractional, 4));
+            Assert.Equal(-12.5, Converter.StringToDistance("-1'-0 1/2\"", DistanceUnitFormat.Current));
+            Assert.Equal(12.5, Converter.StringToDistance("12 1/2", DistanceUnitFormat.Fractional));
+            Assert.Equal("28d38'52\"", Converter.AngleToString(0.5, AngularUnitFormat.DegreesMinutesSeconds, 4));
+            Assert.Equal("31.83g", Converter.AngleToString(0.5, AngularUnitFormat.Gradians, 2));
+            Assert.Equal("N 61d21' E", Converter.AngleToString(0.5, AngularUnitFormat.SurveyorUnits, 2));
+            Assert.Equal("270.0", Converter.AngleToString(-Math.PI / 2, AngularUnitFormat.Degrees, 1));
+            Assert.Equal(0.5, Converter.StringToAngle("0.5", AngularUnitFormat.Radians));
+
+            GcEditor.SetVar("LUPREC", "1");
+            try
+            {
+                Assert.Equal("12.5", Converter.DistanceToString(12.5, DistanceUnitFormat.Decimal, -1));
+            }
+            finally
+            {
+                GcEditor.SetVar("LUPREC", "4");
+            }
+        }
+
+        [Fact]
+        public void TheEnumeratorWalksTheHostsSystemVariables()
+        {
+            GcEditor.SetVar("CLAYER", "Doors");
+            var seen = new Dictionary<string, string>();
+            try
+            {
+                using (var variables = new SystemVariableEnumerator())
+                {
+                    Assert.Throws<InvalidOperationException>(() => variables.Current);
+                    while (variables.MoveNext())
+                        seen.Add(variables.Current.Key, variables.Current.Value);
+                    variables.Reset();
+                    Assert.True(variables.MoveNext());
+                    Assert.Equal("AUNITS", variables.Current.Key);
+                }
+            }
+            finally
+            {
+                GcEditor.SetVar("CLAYER", "0");
+            }
+            Assert.Equal("Doors", seen["CLAYER"]);
+            Assert.Equal(GcEditor.s_sysVars.Count, seen.Count);
+        }
+
+        [Fact]
+        public void TheLongTransactionManagerWrapsTheHostsOnce()
+        {
+            var manager = App.LongTransactionManager;
+            Assert.Same(manager, App.LongTransactionManager);
+            Assert.Equal(GcCoreMgd.gcapLongTransactionManagerPtr(), manager.UnmanagedObject);
+            Assert.Throws<Runtime.Exception>(() => manager.CheckedOut += (s, e) => { });
+        }
+
+        private sealed class Screen : App
+        {
+            public static App.POINT ToPixels(System.Windows.Point point) => ConvertToPixelCoords(point);
+            public static System.Windows.Point FromPixels(App.POINT point) => ConvertToDeviceIndependentCoords(point);
+        }
+
+        [Fact]
+        public unsafe void PixelCoordinatesFollowTheScreenResolution()
+        {
+            Windows.Window.ScreenDpiX = 144;
+            Windows.Window.ScreenDpiY = 192;
+            try
+            {
+                App.POINT pixels = Screen.ToPixels(new System.Windows.Point(10.5, 3));
+                Assert.Equal(15, pixels.x);
+                Assert.Equal(6, pixels.y);
+                Assert.Equal(new System.Windows.Point(10, 3), Screen.FromPixels(pixels));
+            }
+            finally
+            {
+                Windows.Window.ScreenDpiX = Windows.Window.ScreenDpiY = 96;
+            }
+            var window = new Windows.WindowOnHandle((HWND__*)0x1234);
+            Assert.Equal((IntPtr)0x1234, window.Handle);
+        }
+
+        [Fact]
+        public void AScopeInstallsTheProgramsContextAndPutsThePreviousBack()
+        {
+            var previous = new System.Threading.SynchronizationContext();
+            System.Threading.SynchronizationContext.SetSynchronizationContext(previous);
+            try
+            {
+                using (new Runtime.SynchronizationContext.Scope())
+                {
+                    Assert.IsType<Runtime.SynchronizationContext>(System.Threading.SynchronizationContext.Current);
+                }
+                Assert.Same(previous, System.Threading.SynchronizationContext.Current);
+
+                System.Threading.SynchronizationContext before = Runtime.SynchronizationContext.Scope.Install();
+                Assert.Same(previous, before);
+                Assert.IsType<Runtime.SynchronizationContext>(System.Threading.SynchronizationContext.Current);
+                Runtime.SynchronizationContext.Scope.Uninstall(before);
+                Assert.Same(previous, System.Threading.SynchronizationContext.Current);
+            }
+            finally
+            {
+                System.Threading.SynchronizationContext.SetSynchronizationContext(null);
+            }
+        }
+    }
+}
