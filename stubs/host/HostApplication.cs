@@ -1,7 +1,7 @@
 // Stand-in for the native CAD program (the host): the application-level services the program
 // calls (its main window, the long-transaction manager, the event switches of its application
 // reactor) and the Win32 calls a window wrapper makes. There is no window system here: the host
-// has no main window, and the screen reports the resolution set in ScreenDpi.
+// has no main window, and the screen reports the resolution set in HostScreen.
 using System;
 using System.Runtime.InteropServices;
 
@@ -79,15 +79,18 @@ internal partial class Module1
         new System.Collections.Generic.Dictionary<IntPtr, IntPtr>();
 }
 
+/// <summary>The host's screen: its resolution in dots per inch on each axis.</summary>
+internal static class HostScreen
+{
+    public static int DpiX = 96;
+    public static int DpiY = 96;
+}
+
 namespace Solvania.Renvevel.Windows
 {
     /// <summary>The Win32 calls of a window wrapper.</summary>
     public partial class Window
     {
-        /// <summary>The resolution of the host's screen, in dots per inch on each axis.</summary>
-        internal static int ScreenDpiX = 96;
-        internal static int ScreenDpiY = 96;
-
         private const int LOGPIXELSX = 88;
         private const int LOGPIXELSY = 90;
 
@@ -95,8 +98,8 @@ namespace Solvania.Renvevel.Windows
         private static unsafe HDC__* GetWindowDC(HWND__* hWnd)
         {
             var dc = (HDC__*)Module1.@new((ulong)sizeof(HDC__));
-            dc->logPixelsX = ScreenDpiX;
-            dc->logPixelsY = ScreenDpiY;
+            dc->logPixelsX = HostScreen.DpiX;
+            dc->logPixelsY = HostScreen.DpiY;
             return dc;
         }
 

@@ -124,6 +124,12 @@ namespace Solvania.Renvevel.Tests
                 Module1.delete(array.mpArray, 48);
             }
 
+            var entries = new GcPlDSDEntries { mpArray = (byte*)Module1.@new(32), mLogicalLen = 2, mPhysicalLen = 2 };
+            var sheets = new DsdEntryCollection((IntPtr)(&entries), false);
+            Assert.Equal(new[] { (IntPtr)entries.mpArray, (IntPtr)(entries.mpArray + 16) },
+                sheets.Cast<DsdEntry>().Select(e => e.UnmanagedObject));
+            Module1.delete(entries.mpArray, 32);
+
             var preview = new GCPL_PREVIEWENDPLOT { actualEndStatus = 2 };
             Assert.Equal(PreviewEndPlotStatus.Cancel, new PreviewEndPlotInfo((IntPtr)(&preview), false).Status);
 

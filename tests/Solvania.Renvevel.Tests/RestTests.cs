@@ -91,8 +91,8 @@ namespace Solvania.Renvevel.Tests
         [Fact]
         public unsafe void PixelCoordinatesFollowTheScreenResolution()
         {
-            Windows.Window.ScreenDpiX = 144;
-            Windows.Window.ScreenDpiY = 192;
+            HostScreen.DpiX = 144;
+            HostScreen.DpiY = 192;
             try
             {
                 App.POINT pixels = Screen.ToPixels(new System.Windows.Point(10.5, 3));
@@ -102,7 +102,7 @@ namespace Solvania.Renvevel.Tests
             }
             finally
             {
-                Windows.Window.ScreenDpiX = Windows.Window.ScreenDpiY = 96;
+                HostScreen.DpiX = HostScreen.DpiY = 96;
             }
             var window = new Windows.WindowOnHandle((HWND__*)0x1234);
             Assert.Equal((IntPtr)0x1234, window.Handle);
