@@ -1,6 +1,7 @@
-// The program's native half: the bridge objects that the host holds and calls back, each standing
-// for one managed object (a jig, a transient, a reactor). Their layouts and callbacks are filled in
-// by the jobs that use them.
+// The program's native half: bridge objects the host would hold for one managed object each (a
+// transient, a user interaction, a point monitor or filter, an input-context reactor, an object
+// factory, a navigation-tree node). Nothing in the program makes them; they are opaque here. The
+// bridges that are made live beside their callers (jigs, reactors).
 
 internal struct GcMgTransient { }
 internal struct GcMgUserInteraction { }
