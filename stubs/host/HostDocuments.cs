@@ -49,7 +49,7 @@ internal unsafe struct GcApDocManager
     private static GcApDocManager* s_manager;
     private static GcApDocument* s_current;
     internal static readonly List<IntPtr> s_documents = new List<IntPtr>();
-    private static readonly List<IntPtr> s_reactors = new List<IntPtr>();
+    internal static readonly HostReactorList s_reactors = new HostReactorList();
 
     public static GcApDocManager* gcDocManagerPtr()
     {
@@ -70,19 +70,9 @@ internal unsafe struct GcApDocManager
         return (GcApDocumentIterator*)Module1.@new((ulong)sizeof(GcApDocumentIterator));
     }
 
-    public void addReactor(GcApDocManagerReactor* reactor)
-    {
-        Module1.gcrxAddRef((ulong)reactor);
-        s_reactors.Add((IntPtr)reactor);
-    }
+    public void addReactor(GcApDocManagerReactor* reactor) => s_reactors.Add(reactor);
 
-    public void removeReactor(GcApDocManagerReactor* reactor)
-    {
-        if (s_reactors.Remove((IntPtr)reactor))
-        {
-            Module1.gcrxRelease(reactor);
-        }
-    }
+    public void removeReactor(GcApDocManagerReactor* reactor) => s_reactors.Remove(reactor);
 
     // ---- the host's own operations (its user opens, switches and closes drawings) ----
 
@@ -165,11 +155,7 @@ internal unsafe struct GcApDocManager
 
     private static void Notify(Notification notification)
     {
-        foreach (IntPtr reactor in s_reactors.ToArray())
-        {
-            var self = (GcApDocManagerReactor*)reactor;
-            notification(GcRxObject.Vtbl<GcApDocManagerReactorVtbl>(self), self);
-        }
+        s_reactors.Notify<GcApDocManagerReactorVtbl>((vtbl, self) => notification(vtbl, (GcApDocManagerReactor*)self));
     }
 }
 

@@ -94,7 +94,14 @@ internal sealed unsafe class HostReactorList
         }
     }
 
-    public IntPtr[] Snapshot() => m_reactors.ToArray();
+    /// <summary>Calls each reactor registered when the call starts, through its virtual table.</summary>
+    public void Notify<TVtbl>(Action<TVtbl, IntPtr> call) where TVtbl : GcRxObjectVtbl
+    {
+        foreach (IntPtr reactor in m_reactors.ToArray())
+        {
+            call(GcRxObject.Vtbl<TVtbl>((void*)reactor), reactor);
+        }
+    }
 }
 
 /// <summary>Walks the host's system variables in name order.</summary>
@@ -214,19 +221,13 @@ internal unsafe struct GcEditor
 
     private static void Notify(Notification notification)
     {
-        foreach (IntPtr reactor in s_reactors.Snapshot())
-        {
-            notification(GcRxObject.Vtbl<GcEditorReactorVtbl>((void*)reactor), (GcEditorReactor*)reactor);
-        }
+        s_reactors.Notify<GcEditorReactorVtbl>((vtbl, self) => notification(vtbl, (GcEditorReactor*)self));
     }
 
     private static bool AnyVeto(Func<GcEditorReactorVtbl, Vetoable> question)
     {
         bool vetoed = false;
-        foreach (IntPtr reactor in s_reactors.Snapshot())
-        {
-            vetoed |= question(GcRxObject.Vtbl<GcEditorReactorVtbl>((void*)reactor))((GcEditorReactor*)reactor);
-        }
+        Notify((vtbl, self) => vetoed |= question(vtbl)(self));
         return vetoed;
     }
 }
@@ -248,15 +249,11 @@ namespace GcDwgExtractor
             try
             {
                 var begin = new BeginExtractionEventArgs { m_drawing = name };
-                foreach (IntPtr reactor in s_reactors.Snapshot())
-                {
-                    GcRxObject.Vtbl<ExtractorReactorVtbl>((void*)reactor).beginExtraction((ExtractorReactor*)reactor, &begin);
-                }
                 var end = new EndExtractionEventArgs { m_drawing = name };
-                foreach (IntPtr reactor in s_reactors.Snapshot())
-                {
-                    GcRxObject.Vtbl<ExtractorReactorVtbl>((void*)reactor).endExtraction((ExtractorReactor*)reactor, &end);
-                }
+                BeginExtractionEventArgs* beginArgs = &begin;
+                EndExtractionEventArgs* endArgs = &end;
+                s_reactors.Notify<ExtractorReactorVtbl>((vtbl, self) => vtbl.beginExtraction((ExtractorReactor*)self, beginArgs));
+                s_reactors.Notify<ExtractorReactorVtbl>((vtbl, self) => vtbl.endExtraction((ExtractorReactor*)self, endArgs));
             }
             finally
             {
@@ -344,10 +341,7 @@ internal unsafe struct GcApProfileManager
         char* name = (char*)Marshal.StringToHGlobalUni(profile);
         try
         {
-            foreach (IntPtr reactor in s_reactors.Snapshot())
-            {
-                notification(GcRxObject.Vtbl<GcApProfileManagerReactorVtbl>((void*)reactor), (GcApProfileManagerReactor*)reactor, name);
-            }
+            s_reactors.Notify<GcApProfileManagerReactorVtbl>((vtbl, self) => notification(vtbl, (GcApProfileManagerReactor*)self, name));
         }
         finally
         {

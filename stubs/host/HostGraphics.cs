@@ -48,34 +48,20 @@ internal struct GcGsGraphicsKernel
     }
 }
 
-/// <summary>Raises the graphics notifications to a list of reactors.</summary>
-internal sealed unsafe class GcGsReactors
-{
-    internal readonly HostReactorList m_reactors = new HostReactorList();
-
-    public void Notify(Action<GcGsReactorVtbl, IntPtr> notification)
-    {
-        foreach (IntPtr reactor in m_reactors.Snapshot())
-        {
-            notification(GcRxObject.Vtbl<GcGsReactorVtbl>((void*)reactor), reactor);
-        }
-    }
-}
-
 /// <summary>A graphics module: its reactors live in the host's table, by module.</summary>
 [StructLayout(LayoutKind.Sequential)]
 internal unsafe struct GcGsModule
 {
     public int m_id;
 
-    private static readonly System.Collections.Generic.Dictionary<IntPtr, GcGsReactors> s_reactors =
-        new System.Collections.Generic.Dictionary<IntPtr, GcGsReactors>();
+    private static readonly System.Collections.Generic.Dictionary<IntPtr, HostReactorList> s_reactors =
+        new System.Collections.Generic.Dictionary<IntPtr, HostReactorList>();
 
-    internal static GcGsReactors Reactors(GcGsModule* module)
+    internal static HostReactorList Reactors(GcGsModule* module)
     {
-        if (!s_reactors.TryGetValue((IntPtr)module, out GcGsReactors reactors))
+        if (!s_reactors.TryGetValue((IntPtr)module, out HostReactorList reactors))
         {
-            reactors = new GcGsReactors();
+            reactors = new HostReactorList();
             s_reactors.Add((IntPtr)module, reactors);
         }
         return reactors;
@@ -83,12 +69,12 @@ internal unsafe struct GcGsModule
 
     public void addReactor(GcGsReactor* reactor)
     {
-        fixed (GcGsModule* self = &this) Reactors(self).m_reactors.Add(reactor);
+        fixed (GcGsModule* self = &this) Reactors(self).Add(reactor);
     }
 
     public void removeReactor(GcGsReactor* reactor)
     {
-        fixed (GcGsModule* self = &this) Reactors(self).m_reactors.Remove(reactor);
+        fixed (GcGsModule* self = &this) Reactors(self).Remove(reactor);
     }
 }
 
@@ -98,11 +84,11 @@ internal unsafe struct GcGsManager
 {
     public int m_id;
 
-    internal static readonly GcGsReactors s_reactors = new GcGsReactors();
+    internal static readonly HostReactorList s_reactors = new HostReactorList();
 
-    public void addReactor(GcGsReactor* reactor) => s_reactors.m_reactors.Add(reactor);
+    public void addReactor(GcGsReactor* reactor) => s_reactors.Add(reactor);
 
-    public void removeReactor(GcGsReactor* reactor) => s_reactors.m_reactors.Remove(reactor);
+    public void removeReactor(GcGsReactor* reactor) => s_reactors.Remove(reactor);
 
     public static void releaseGraphicsKernel(GcGsGraphicsKernel* kernel)
     {

@@ -107,24 +107,24 @@ internal unsafe struct GcPlPlotReactorMgr
         info->m_pages = pages;
         try
         {
-            Notify(r => r.Vtbl.beginPlot(r.Self, progress, GcPlPlotReactor.PlotType.kPlot));
-            Notify(r => r.Vtbl.beginDocument(r.Self, info, name, 1, false, file));
+            Notify((vtbl, self) => vtbl.beginPlot(self, progress, GcPlPlotReactor.PlotType.kPlot));
+            Notify((vtbl, self) => vtbl.beginDocument(self, info, name, 1, false, file));
             for (int number = 1; number <= pages; number++)
             {
                 page->m_page = progress->m_page = number;
-                Notify(r => r.Vtbl.beginPage(r.Self, page, info, number == pages));
+                Notify((vtbl, self) => vtbl.beginPage(self, page, info, number == pages));
                 if (cancel)
                 {
-                    Notify(r => r.Vtbl.pageCancelled(r.Self));
-                    Notify(r => r.Vtbl.endPage(r.Self, GcPlPlotProgress.SheetCancelStatus.kSheetCanceledByCancelButton));
-                    Notify(r => r.Vtbl.plotCancelled(r.Self));
+                    Notify((vtbl, self) => vtbl.pageCancelled(self));
+                    Notify((vtbl, self) => vtbl.endPage(self, GcPlPlotProgress.SheetCancelStatus.kSheetCanceledByCancelButton));
+                    Notify((vtbl, self) => vtbl.plotCancelled(self));
                     break;
                 }
-                Notify(r => r.Vtbl.endPage(r.Self, GcPlPlotProgress.SheetCancelStatus.kSheetContinue));
+                Notify((vtbl, self) => vtbl.endPage(self, GcPlPlotProgress.SheetCancelStatus.kSheetContinue));
             }
             var status = cancel ? GcPlPlotProgress.PlotCancelStatus.kPlotCanceledByCaller : GcPlPlotProgress.PlotCancelStatus.kPlotContinue;
-            Notify(r => r.Vtbl.endDocument(r.Self, status));
-            Notify(r => r.Vtbl.endPlot(r.Self, status));
+            Notify((vtbl, self) => vtbl.endDocument(self, status));
+            Notify((vtbl, self) => vtbl.endPlot(self, status));
         }
         finally
         {
@@ -136,17 +136,10 @@ internal unsafe struct GcPlPlotReactorMgr
         }
     }
 
-    private struct Reactor
-    {
-        public GcPlPlotReactorVtbl Vtbl;
-        public GcPlPlotReactor* Self;
-    }
+    private delegate void Notification(GcPlPlotReactorVtbl vtbl, GcPlPlotReactor* self);
 
-    private static void Notify(Action<Reactor> notification)
+    private static void Notify(Notification notification)
     {
-        foreach (IntPtr reactor in s_reactors.Snapshot())
-        {
-            notification(new Reactor { Vtbl = GcRxObject.Vtbl<GcPlPlotReactorVtbl>((void*)reactor), Self = (GcPlPlotReactor*)reactor });
-        }
+        s_reactors.Notify<GcPlPlotReactorVtbl>((vtbl, self) => notification(vtbl, (GcPlPlotReactor*)self));
     }
 }

@@ -16,7 +16,7 @@ namespace Solvania.Renvevel.Tests
             ViewWasUpdatedEventHandler updated = (s, e) => { }, updatedToo = (s, e) => { };
 
             manager.ViewWasCreated += created;
-            Assert.Equal(1, GcGsManager.s_reactors.m_reactors.Count);
+            Assert.Equal(1, GcGsManager.s_reactors.Count);
             manager.ViewWasUpdated += updated;
             manager.ViewWasUpdated += updatedToo;
             Assert.Equal(1 | 32, manager.m_gsReactor->m_events);
@@ -25,19 +25,19 @@ namespace Solvania.Renvevel.Tests
             manager.ViewWasUpdated -= updatedToo;
             Assert.Equal(1, manager.m_gsReactor->m_events);
             manager.ViewWasCreated -= created;
-            Assert.Equal(0, GcGsManager.s_reactors.m_reactors.Count);
+            Assert.Equal(0, GcGsManager.s_reactors.Count);
             manager.ViewWasCreated += created;
-            Assert.Equal(1, GcGsManager.s_reactors.m_reactors.Count);
+            Assert.Equal(1, GcGsManager.s_reactors.Count);
             manager.ViewWasCreated -= created;
-            Assert.Equal(0, GcGsManager.s_reactors.m_reactors.Count);
+            Assert.Equal(0, GcGsManager.s_reactors.Count);
 
             var module = new GcGsModule();
             var gsModule = new GsModule((IntPtr)(&module), false);
             GsToBeUnloadedEventHandler unloading = (s, e) => { };
             gsModule.GsToBeUnloaded += unloading;
-            Assert.Equal(1, GcGsModule.Reactors(&module).m_reactors.Count);
+            Assert.Equal(1, GcGsModule.Reactors(&module).Count);
             gsModule.GsToBeUnloaded -= unloading;
-            Assert.Equal(0, GcGsModule.Reactors(&module).m_reactors.Count);
+            Assert.Equal(0, GcGsModule.Reactors(&module).Count);
         }
 
         [Fact]
