@@ -5,6 +5,7 @@
 // and message hooks registered with it. System variables and profile sections live here too.
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Runtime.InteropServices;
 
 /// <summary>An editor reactor: the header of a runtime object.</summary>
@@ -137,6 +138,15 @@ internal unsafe struct GcEditor
         ["LUPREC"] = "4",
     };
 
+    /// <summary>The integers each numeric variable takes, lowest and highest; the others take any text.</summary>
+    private static readonly Dictionary<string, int[]> s_ranges = new Dictionary<string, int[]>(StringComparer.OrdinalIgnoreCase)
+    {
+        ["AUNITS"] = new[] { 0, 4 },
+        ["AUPREC"] = new[] { 0, 8 },
+        ["LUNITS"] = new[] { 1, 5 },
+        ["LUPREC"] = new[] { 0, 8 },
+    };
+
     public static GcEditor* gcedEditor()
     {
         if (s_editor == null)
@@ -152,7 +162,10 @@ internal unsafe struct GcEditor
 
     // ---- the host's own operations ----
 
-    /// <summary>Sets a system variable: changing, then changed. An unknown name is an error.</summary>
+    /// <summary>
+    /// Sets a system variable: changing, then changed. An unknown name, or a value the variable
+    /// cannot hold, is an error before any reactor hears of it, and the old value stays.
+    /// </summary>
     public static void SetVar(string name, string value)
     {
         if (!s_sysVars.ContainsKey(name))
@@ -160,6 +173,11 @@ internal unsafe struct GcEditor
             throw new InvalidOperationException("unknown variable " + name);
         }
         string key = name.ToUpperInvariant();
+        if (s_ranges.TryGetValue(key, out int[] range)
+            && !(int.TryParse(value, NumberStyles.Integer, CultureInfo.InvariantCulture, out int number) && number >= range[0] && number <= range[1]))
+        {
+            throw new InvalidOperationException(key + " takes an integer from " + range[0] + " to " + range[1]);
+        }
         char* text = (char*)Marshal.StringToHGlobalUni(key);
         try
         {

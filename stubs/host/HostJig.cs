@@ -43,12 +43,10 @@ public unsafe struct GcEdJig
     internal DragStatus acquirePoint(GcGePoint3d* point) => Acquire(text =>
     {
         string[] xyz = text.Split(',');
-        if (xyz.Length != 3)
-            return false;
-        point->x = double.Parse(xyz[0], CultureInfo.InvariantCulture);
-        point->y = double.Parse(xyz[1], CultureInfo.InvariantCulture);
-        point->z = double.Parse(xyz[2], CultureInfo.InvariantCulture);
-        return true;
+        return xyz.Length == 3
+            && double.TryParse(xyz[0], NumberStyles.Float, CultureInfo.InvariantCulture, out point->x)
+            && double.TryParse(xyz[1], NumberStyles.Float, CultureInfo.InvariantCulture, out point->y)
+            && double.TryParse(xyz[2], NumberStyles.Float, CultureInfo.InvariantCulture, out point->z);
     });
 
     internal unsafe DragStatus acquireString(char* result, ulong size) => Acquire(text =>

@@ -170,6 +170,7 @@ internal partial class Module1
     private static readonly Regex FeetInches = new Regex("^(-)?(\\d+(?:\\.\\d+)?)'(?:-?(\\d+(?:\\.\\d+)?)(?: (\\d+)/(\\d+))?\")?$");
     private static readonly Regex Fractional = new Regex("^(-)?(?:(\\d+) )?(\\d+)/(\\d+)$");
     private static readonly Regex Dms = new Regex("^(\\d+(?:\\.\\d+)?)d(?:(\\d+(?:\\.\\d+)?)')?(?:(\\d+(?:\\.\\d+)?)\")?$");
+    private static readonly Regex Bearing = new Regex("^([NS]) (.+) ([EW])$");
 
     private static double? ParseDistance(string text)
     {
@@ -207,10 +208,18 @@ internal partial class Module1
         {
             return grads * Math.PI / 200;
         }
-        Match match = Dms.Match(text);
+        Match bearing = Bearing.Match(text);
+        Match match = Dms.Match(bearing.Success ? bearing.Groups[2].Value : text);
         if (match.Success)
         {
-            return (Number(match.Groups[1]) + Number(match.Groups[2]) / 60 + Number(match.Groups[3]) / 3600) * radiansPerDegree;
+            double degrees = Number(match.Groups[1]) + Number(match.Groups[2]) / 60 + Number(match.Groups[3]) / 3600;
+            if (bearing.Success)
+            {
+                // A bearing turns from north or south toward east or west: N-E and S-W turn clockwise.
+                bool north = bearing.Groups[1].Value == "N";
+                degrees = (north ? 90 : 270) + (north == (bearing.Groups[3].Value == "E") ? -degrees : degrees);
+            }
+            return degrees * radiansPerDegree;
         }
         if (double.TryParse(text, NumberStyles.Float, Invariant, out double number))
         {
