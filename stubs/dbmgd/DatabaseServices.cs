@@ -20,17 +20,11 @@ namespace Solvania.Renvevel.DatabaseServices
 
         public IntPtr OldIdPtr => m_id;
 
-        public bool IsNull => m_id == IntPtr.Zero;
-
         public bool Equals(ObjectId other) => m_id == other.m_id;
 
         public override bool Equals(object obj) => obj is ObjectId other && Equals(other);
 
         public override int GetHashCode() => m_id.GetHashCode();
-
-        public static bool operator ==(ObjectId a, ObjectId b) => a.Equals(b);
-
-        public static bool operator !=(ObjectId a, ObjectId b) => !a.Equals(b);
 
         public override string ToString() => "(" + m_id.ToInt64() + ")";
     }
@@ -54,14 +48,6 @@ namespace Solvania.Renvevel.DatabaseServices
     /// <summary>A native selection-set or entity name.</summary>
     public struct AdsName
     {
-        public AdsName(long id0, long id1)
-        {
-            Id0 = id0;
-            Id1 = id1;
-        }
-
-        public long Id0 { get; }
-        public long Id1 { get; }
     }
 
     /// <summary>A typed value: a type code and a value, as in a result-buffer chain.</summary>
@@ -71,11 +57,6 @@ namespace Solvania.Renvevel.DatabaseServices
         {
             TypeCode = (short)typeCode;
             Value = value;
-        }
-
-        public TypedValue(int typeCode)
-            : this(typeCode, null)
-        {
         }
 
         public short TypeCode { get; }
@@ -94,10 +75,6 @@ namespace Solvania.Renvevel.DatabaseServices
     /// <summary>A database-resident object.</summary>
     public abstract class DBObject : RXObject
     {
-        protected DBObject()
-        {
-        }
-
         protected internal DBObject(IntPtr unmanagedObjPtr, bool autoDelete)
             : base(unmanagedObjPtr, autoDelete)
         {
@@ -107,10 +84,6 @@ namespace Solvania.Renvevel.DatabaseServices
     /// <summary>A graphical database object.</summary>
     public abstract class Entity : DBObject
     {
-        protected Entity()
-        {
-        }
-
         protected internal Entity(IntPtr unmanagedObjPtr, bool autoDelete)
             : base(unmanagedObjPtr, autoDelete)
         {
@@ -150,14 +123,6 @@ namespace Solvania.Renvevel.DatabaseServices
     /// <summary>A list of object ids.</summary>
     public sealed class ObjectIdCollection : List<ObjectId>
     {
-        public ObjectIdCollection()
-        {
-        }
-
-        public ObjectIdCollection(IEnumerable<ObjectId> ids)
-            : base(ids)
-        {
-        }
     }
 
     /// <summary>A drawing database.</summary>

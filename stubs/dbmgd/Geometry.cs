@@ -25,10 +25,6 @@ namespace Solvania.Renvevel.Geometry
 
         public override int GetHashCode() => X.GetHashCode() ^ (Y.GetHashCode() * 397) ^ (Z.GetHashCode() * 7919);
 
-        public static bool operator ==(Point3d a, Point3d b) => a.Equals(b);
-
-        public static bool operator !=(Point3d a, Point3d b) => !a.Equals(b);
-
         public bool IsEqualTo(Point3d other, Tolerance tolerance)
         {
             double dx = X - other.X, dy = Y - other.Y, dz = Z - other.Z;
@@ -110,8 +106,6 @@ namespace Solvania.Renvevel.Geometry
             }
             m_entries = (double[])entries.Clone();
         }
-
-        public static Matrix3d Identity => new Matrix3d(new double[] { 1, 0, 0, 0, 0, 1, 0, 0, 0, 0, 1, 0, 0, 0, 0, 1 });
 
         public double this[int row, int column] => m_entries == null ? (row == column ? 1.0 : 0.0) : m_entries[row * 4 + column];
 

@@ -12,11 +12,6 @@ namespace Solvania.Renvevel.GraphicsInterface
         {
         }
 
-        protected internal Drawable(IntPtr unmanagedObjPtr, bool autoDelete)
-            : base(unmanagedObjPtr, autoDelete)
-        {
-        }
-
         public virtual DatabaseServices.ObjectId Id => DatabaseServices.ObjectId.Null;
 
         public virtual bool IsPersistent => false;
@@ -38,10 +33,6 @@ namespace Solvania.Renvevel.GraphicsInterface
     /// <summary>The drawing context shared by world and viewport drawing.</summary>
     public abstract class CommonDraw : RXObject
     {
-        protected CommonDraw()
-        {
-        }
-
         protected internal CommonDraw(IntPtr unmanagedObjPtr, bool autoDelete)
             : base(unmanagedObjPtr, autoDelete)
         {

@@ -7,7 +7,6 @@ namespace Solvania.Renvevel.Runtime
     /// <summary>Status codes carried by <see cref="Exception"/>.</summary>
     public enum ErrorStatus
     {
-        OK = 0,
         NotImplementedYet = 2,
         InvalidInput = 3,
     }
@@ -62,15 +61,7 @@ namespace Solvania.Renvevel.Runtime
 
         public IntPtr UnmanagedObject => m_imp;
 
-        public bool AutoDelete => m_autoDelete;
-
         public bool IsDisposed { get; private set; }
-
-        protected internal void SetUnmanagedObject(IntPtr unmanagedObjPtr, bool autoDelete)
-        {
-            m_imp = unmanagedObjPtr;
-            m_autoDelete = autoDelete;
-        }
 
         protected virtual void DeleteUnmanagedObject()
         {
@@ -142,7 +133,7 @@ namespace Solvania.Renvevel.Runtime
             {
                 if (!s_classes.TryGetValue(type, out RXClass rxClass))
                 {
-                    rxClass = new RXClass(type.Name, type.Name.ToUpperInvariant());
+                    rxClass = new RXClass(type.Name.ToUpperInvariant());
                     s_classes.Add(type, rxClass);
                 }
                 return rxClass;
@@ -150,16 +141,13 @@ namespace Solvania.Renvevel.Runtime
         }
     }
 
-    /// <summary>A runtime class: its name and the name it has in DXF files.</summary>
+    /// <summary>A runtime class: the name it has in DXF files.</summary>
     public sealed class RXClass
     {
-        internal RXClass(string name, string dxfName)
+        internal RXClass(string dxfName)
         {
-            Name = name;
             DxfName = dxfName;
         }
-
-        public string Name { get; }
 
         public string DxfName { get; }
     }

@@ -19,9 +19,7 @@ internal unsafe struct GcEdCommandStack
         public string Group;
         public string GlobalName;
         public string LocalName;
-        public int Flags;
         public GcRxFunctionPtr Function;
-        public IntPtr ContextMenu;
     }
 
     private static GcEdCommandStack* s_stack;
@@ -48,9 +46,7 @@ internal unsafe struct GcEdCommandStack
             Group = groupName ?? string.Empty,
             GlobalName = globalName,
             LocalName = localName ?? globalName,
-            Flags = flags,
             Function = function,
-            ContextMenu = (IntPtr)contextMenu,
         });
         return Gcad.ErrorStatus.eOk;
     }

@@ -63,8 +63,6 @@ internal unsafe struct GcApDocManager
     /// <summary>The document commands work in; null when none is open.</summary>
     public GcApDocument* curDocument() => s_current;
 
-    public int documentCount() => s_documents.Count;
-
     public GcApDocumentIterator* newGcApDocumentIterator()
     {
         return (GcApDocumentIterator*)Module1.@new((ulong)sizeof(GcApDocumentIterator));
@@ -187,10 +185,5 @@ internal unsafe struct GcApRecentDocumentIterator
         var recent = (GcApRecentDocument*)Module1.@new((ulong)sizeof(GcApRecentDocument));
         recent->m_path = (char*)Marshal.StringToHGlobalUni(path);
         s_recent.Insert(0, (IntPtr)recent);
-    }
-
-    internal static GcApRecentDocumentIterator* Create()
-    {
-        return (GcApRecentDocumentIterator*)Module1.@new((ulong)sizeof(GcApRecentDocumentIterator));
     }
 }

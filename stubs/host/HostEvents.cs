@@ -263,20 +263,12 @@ namespace GcDwgExtractor
         /// <summary>The host extracts a drawing: begin, then end extraction.</summary>
         public static void Extract(string drawing)
         {
-            char* name = (char*)Marshal.StringToHGlobalUni(drawing);
-            try
-            {
-                var begin = new BeginExtractionEventArgs { m_drawing = name };
-                var end = new EndExtractionEventArgs { m_drawing = name };
-                BeginExtractionEventArgs* beginArgs = &begin;
-                EndExtractionEventArgs* endArgs = &end;
-                s_reactors.Notify<ExtractorReactorVtbl>((vtbl, self) => vtbl.beginExtraction((ExtractorReactor*)self, beginArgs));
-                s_reactors.Notify<ExtractorReactorVtbl>((vtbl, self) => vtbl.endExtraction((ExtractorReactor*)self, endArgs));
-            }
-            finally
-            {
-                Marshal.FreeHGlobal((IntPtr)name);
-            }
+            var begin = new BeginExtractionEventArgs();
+            var end = new EndExtractionEventArgs();
+            BeginExtractionEventArgs* beginArgs = &begin;
+            EndExtractionEventArgs* endArgs = &end;
+            s_reactors.Notify<ExtractorReactorVtbl>((vtbl, self) => vtbl.beginExtraction((ExtractorReactor*)self, beginArgs));
+            s_reactors.Notify<ExtractorReactorVtbl>((vtbl, self) => vtbl.endExtraction((ExtractorReactor*)self, endArgs));
         }
     }
 }

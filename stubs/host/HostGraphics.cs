@@ -27,7 +27,6 @@ internal abstract unsafe class GcGsReactorVtbl : GcRxObjectVtbl
 [StructLayout(LayoutKind.Sequential)]
 internal struct GcGsView
 {
-    public int m_id;
 }
 
 /// <summary>A graphics kernel: a runtime object, released through the manager.</summary>
@@ -52,8 +51,6 @@ internal struct GcGsGraphicsKernel
 [StructLayout(LayoutKind.Sequential)]
 internal unsafe struct GcGsModule
 {
-    public int m_id;
-
     private static readonly System.Collections.Generic.Dictionary<IntPtr, HostReactorList> s_reactors =
         new System.Collections.Generic.Dictionary<IntPtr, HostReactorList>();
 
@@ -82,8 +79,6 @@ internal unsafe struct GcGsModule
 [StructLayout(LayoutKind.Sequential)]
 internal unsafe struct GcGsManager
 {
-    public int m_id;
-
     internal static readonly HostReactorList s_reactors = new HostReactorList();
 
     public void addReactor(GcGsReactor* reactor) => s_reactors.Add(reactor);

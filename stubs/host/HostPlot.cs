@@ -15,7 +15,6 @@ internal struct GcPlPlotReactor
     internal enum PlotType
     {
         kPlot = 0,
-        kPreview = 1,
     }
 }
 
@@ -32,26 +31,22 @@ internal abstract unsafe class GcPlPlotReactorVtbl : GcRxObjectVtbl
     public virtual void pageCancelled(GcPlPlotReactor* self) { }
 }
 
-/// <summary>What is being plotted: the number of pages.</summary>
+/// <summary>What is being plotted.</summary>
 [StructLayout(LayoutKind.Sequential)]
 internal struct GcPlPlotInfo
 {
-    public int m_pages;
 }
 
-/// <summary>The page being plotted: its number, from 1.</summary>
+/// <summary>The page being plotted.</summary>
 [StructLayout(LayoutKind.Sequential)]
 internal struct GcPlPlotPageInfo
 {
-    public int m_page;
 }
 
 /// <summary>A plot engine; destroy frees it.</summary>
 [StructLayout(LayoutKind.Sequential)]
 internal unsafe struct GcPlPlotEngine
 {
-    public int m_busy;
-
     public void destroy()
     {
         fixed (GcPlPlotEngine* self = &this)
@@ -65,8 +60,6 @@ internal unsafe struct GcPlPlotEngine
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 internal unsafe struct GcPlPlotProgressDialog
 {
-    public GcPlPlotProgress m_progress;
-
     public void destroy()
     {
         fixed (GcPlPlotProgressDialog* self = &this)
@@ -104,14 +97,12 @@ internal unsafe struct GcPlPlotReactorMgr
         var page = (GcPlPlotPageInfo*)Module1.@new((ulong)sizeof(GcPlPlotPageInfo));
         char* name = (char*)Marshal.StringToHGlobalUni(document);
         char* file = (char*)Marshal.StringToHGlobalUni(string.Empty);
-        info->m_pages = pages;
         try
         {
             Notify((vtbl, self) => vtbl.beginPlot(self, progress, GcPlPlotReactor.PlotType.kPlot));
             Notify((vtbl, self) => vtbl.beginDocument(self, info, name, 1, false, file));
             for (int number = 1; number <= pages; number++)
             {
-                page->m_page = progress->m_page = number;
                 Notify((vtbl, self) => vtbl.beginPage(self, page, info, number == pages));
                 if (cancel)
                 {

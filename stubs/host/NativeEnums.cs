@@ -1,6 +1,7 @@
 // Stand-in for the native CAD program (the host): its namespaces, status codes and the enums the
-// program's glue passes through or casts by number. Values are the stand-in's own; the program's
-// managed enums that are cast from these use the same numbers.
+// program's glue passes through or casts by number, and the extraction-argument structs. Values
+// are the stand-in's own; the program's managed enums that are cast from these use the same
+// numbers.
 
 namespace Gcad
 {
@@ -87,17 +88,13 @@ namespace GcGi
 
 namespace GcDwgExtractor
 {
-    /// <summary>The host's data for the start of an extraction: the drawing being extracted.</summary>
-    [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential)]
-    public unsafe struct BeginExtractionEventArgs
+    /// <summary>The host's data for the start of an extraction.</summary>
+    public struct BeginExtractionEventArgs
     {
-        public char* m_drawing;
     }
 
-    /// <summary>The host's data for the end of an extraction: the drawing that was extracted.</summary>
-    [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential)]
-    public unsafe struct EndExtractionEventArgs
+    /// <summary>The host's data for the end of an extraction.</summary>
+    public struct EndExtractionEventArgs
     {
-        public char* m_drawing;
     }
 }

@@ -192,12 +192,10 @@ internal struct GcEdInputPointMonitorResult { }
 internal struct GcEdSSGetFilter { }
 internal struct GcEdUIContext { }
 internal struct GcGsReactorEx { }
-/// <summary>The progress of a plot: the page being plotted (8 bytes, as the program frees it).</summary>
+/// <summary>The progress of a plot (8 bytes, as the program frees it).</summary>
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 internal struct GcPlPlotProgress
 {
-    public int m_page;
-
     internal enum SheetCancelStatus
     {
         kSheetContinue = 0,

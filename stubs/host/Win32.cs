@@ -1,6 +1,6 @@
-// Stand-in for the native CAD program (the host): the Win32 and MFC types and calls the program
-// names. There is no window system here: the host has no main window, and a device context
-// reports the host's screen resolution.
+// Stand-in for the native CAD program (the host): the Win32 and MFC types the program names.
+// There is no window system here: the host has no main window, and a device context reports the
+// host's screen resolution.
 using System;
 using System.Runtime.InteropServices;
 
