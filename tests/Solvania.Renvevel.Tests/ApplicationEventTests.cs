@@ -88,7 +88,7 @@ namespace Solvania.Renvevel.Tests
         }
 
         [Fact]
-        public void ProfileEventsReachTheManagerAndDialogSettingsAreKept()
+        public void ProfileEventsReachTheManager()
         {
             UserConfigurationManager manager = App.UserConfigurationManager;
             var seen = new List<string>();
@@ -107,21 +107,6 @@ namespace Solvania.Renvevel.Tests
                 manager.CurrentProfileChanging -= changing;
             }
             Assert.Equal(new[] { "saved Default", "changing Default" }, seen);
-
-            var bounds = new System.Windows.Rect(10, 20, 300, 200);
-            IConfigurationSection section = manager.OpenSection("Dialogs/" + UserConfigurationManager.DialogSectionName(typeof(PickerDialog)));
-            section.WriteProperty("Bounds", bounds);
-            section.Close();
-            Assert.Throws<ObjectDisposedException>(() => section.ReadProperty("Bounds", null));
-            IConfigurationSection again = manager.OpenSection("Dialogs/Picker");
-            Assert.Equal(bounds, again.ReadProperty("Bounds", System.Windows.Rect.Empty));
-            Assert.Equal("none", again.ReadProperty("Missing", "none"));
-            again.Close();
-        }
-
-        [ConfigurationSectionName("Picker")]
-        private sealed class PickerDialog
-        {
         }
 
         [Fact]

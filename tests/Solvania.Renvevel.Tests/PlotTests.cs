@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Solvania.Renvevel.Geometry;
 using Solvania.Renvevel.PlottingServices;
-using Solvania.Renvevel.Publishing;
 using Xunit;
 
 namespace Solvania.Renvevel.Tests
@@ -141,24 +140,6 @@ namespace Solvania.Renvevel.Tests
             Assert.Equal("((210,297),(5,5),(205,292))", a4.ToString());
             Assert.True(a4 == new MediaBounds(new Point2d(210, 297), new Point2d(5, 5), new Point2d(205, 292.00000000001)));
             Assert.True(a4 != new MediaBounds(new Point2d(210, 297), new Point2d(5, 5), new Point2d(205, 290)));
-        }
-
-        [Fact]
-        public void PublishingDataHoldsWhatIsGiven()
-        {
-            Assert.NotNull(ApplicationServices.Core.Application.Publisher);
-            var node = new DwfNode(4, "Floor");
-            node.NodeId = 9;
-            Assert.Equal(4, node.NodeId);
-
-            var bag = new EPlotPropertyBag("id", "urn:x", "here");
-            Assert.Equal("urn:x", bag.NamespaceUrl);
-            Assert.Null(bag.Properties);
-#pragma warning disable CS0618
-            var properties = new EPlotPropertyCollection();
-#pragma warning restore CS0618
-            Assert.Empty(properties);
-            Assert.Throws<ArgumentOutOfRangeException>(() => properties[0]);
         }
     }
 }

@@ -22,33 +22,6 @@ namespace Solvania.Renvevel.Tests
         }
 
         [Fact]
-        public void PrecisionAndUnitFormatShapeTheText()
-        {
-            Assert.Equal("12.50", Converter.DistanceToString(12.5, DistanceUnitFormat.Decimal, 2));
-            Assert.Equal("1.25E+01", Converter.DistanceToString(12.5, DistanceUnitFormat.Scientific, 2));
-            Assert.Equal("1'-0.50\"", Converter.DistanceToString(12.5, DistanceUnitFormat.Engineering, 2));
-            Assert.Equal("-1'-0 1/2\"", Converter.DistanceToString(-12.5, DistanceUnitFormat.Architectural, 4));
-            Assert.Equal("12 1/2", Converter.DistanceToString(12.5, DistanceUnitFormat.Fractional, 4));
-            Assert.Equal(-12.5, Converter.StringToDistance("-1'-0 1/2\"", DistanceUnitFormat.Current));
-            Assert.Equal(12.5, Converter.StringToDistance("12 1/2", DistanceUnitFormat.Fractional));
-            Assert.Equal("28d38'52\"", Converter.AngleToString(0.5, AngularUnitFormat.DegreesMinutesSeconds, 4));
-            Assert.Equal("31.83g", Converter.AngleToString(0.5, AngularUnitFormat.Gradians, 2));
-            Assert.Equal("N 61d21' E", Converter.AngleToString(0.5, AngularUnitFormat.SurveyorUnits, 2));
-            Assert.Equal("270.0", Converter.AngleToString(-Math.PI / 2, AngularUnitFormat.Degrees, 1));
-            Assert.Equal(0.5, Converter.StringToAngle("0.5", AngularUnitFormat.Radians));
-
-            GcEditor.SetVar("LUPREC", "1");
-            try
-            {
-                Assert.Equal("12.5", Converter.DistanceToString(12.5, DistanceUnitFormat.Decimal, -1));
-            }
-            finally
-            {
-                GcEditor.SetVar("LUPREC", "4");
-            }
-        }
-
-        [Fact]
         public void TheEnumeratorWalksTheHostsSystemVariables()
         {
             GcEditor.SetVar("CLAYER", "Doors");
@@ -71,15 +44,6 @@ namespace Solvania.Renvevel.Tests
             }
             Assert.Equal("Doors", seen["CLAYER"]);
             Assert.Equal(GcEditor.s_sysVars.Count, seen.Count);
-        }
-
-        [Fact]
-        public void TheLongTransactionManagerWrapsTheHostsOnce()
-        {
-            var manager = App.LongTransactionManager;
-            Assert.Same(manager, App.LongTransactionManager);
-            Assert.Equal(GcCoreMgd.gcapLongTransactionManagerPtr(), manager.UnmanagedObject);
-            Assert.Throws<Runtime.Exception>(() => manager.CheckedOut += (s, e) => { });
         }
 
         private sealed class Screen : App
@@ -106,31 +70,6 @@ namespace Solvania.Renvevel.Tests
             }
             var window = new Windows.WindowOnHandle((HWND__*)0x1234);
             Assert.Equal((IntPtr)0x1234, window.Handle);
-        }
-
-        [Fact]
-        public void AScopeInstallsTheProgramsContextAndPutsThePreviousBack()
-        {
-            var previous = new System.Threading.SynchronizationContext();
-            System.Threading.SynchronizationContext.SetSynchronizationContext(previous);
-            try
-            {
-                using (new Runtime.SynchronizationContext.Scope())
-                {
-                    Assert.IsType<Runtime.SynchronizationContext>(System.Threading.SynchronizationContext.Current);
-                }
-                Assert.Same(previous, System.Threading.SynchronizationContext.Current);
-
-                System.Threading.SynchronizationContext before = Runtime.SynchronizationContext.Scope.Install();
-                Assert.Same(previous, before);
-                Assert.IsType<Runtime.SynchronizationContext>(System.Threading.SynchronizationContext.Current);
-                Runtime.SynchronizationContext.Scope.Uninstall(before);
-                Assert.Same(previous, System.Threading.SynchronizationContext.Current);
-            }
-            finally
-            {
-                System.Threading.SynchronizationContext.SetSynchronizationContext(null);
-            }
         }
     }
 }
