@@ -82,13 +82,13 @@ public abstract class Jig
     }
 
     /// <summary>
-    /// Initializes a new instance of the <see cref="Jig"/> class.
-    /// </summary>
-    /// <summary>
     /// The entity of an entity jig, stored before the native jig is made from it.
     /// </summary>
     private protected readonly Entity mJigEntity;
 
+    /// <summary>
+    /// Initializes a new instance of the <see cref="Jig"/> class.
+    /// </summary>
     internal unsafe Jig(Entity jigEntity = null)
     {
         // This virtual call runs before any derived constructor body, so what the native jig

@@ -2,34 +2,34 @@ using System;
 
 namespace Solvania.Renvevel.PlottingServices
 {
-    public sealed partial class PlotConfigInfoCollection
+  public sealed partial class PlotConfigInfoCollection
+  {
+    /// <summary>The number of entries of the native array.</summary>
+    public unsafe int Count => GetImpObj()->length();
+
+    /// <summary>The entry at index, wrapping the native element in place (not owned).</summary>
+    public unsafe PlotConfigInfo this[int index]
     {
-        /// <summary>The number of entries of the native array.</summary>
-        public unsafe int Count => GetImpObj()->length();
-
-        /// <summary>The entry at index, wrapping the native element in place (not owned).</summary>
-        public unsafe PlotConfigInfo this[int index]
+      get
+      {
+        if (index < 0 || index >= Count)
         {
-            get
-            {
-                if (index < 0 || index >= Count)
-                {
-                    throw new ArgumentOutOfRangeException(nameof(index));
-                }
-                return new PlotConfigInfo(new IntPtr(Module1.GetPlotConfigInfoAt(GetImpObj(), index)), false);
-            }
+          throw new ArgumentOutOfRangeException(nameof(index));
         }
-
-        public void CopyTo(Array array, int index)
-        {
-            for (int i = 0; i < Count; i++)
-            {
-                array.SetValue(this[i], index + i);
-            }
-        }
-
-        bool System.Collections.ICollection.IsSynchronized => get_IsSynchronized();
-
-        object System.Collections.ICollection.SyncRoot => get_SyncRoot();
+        return new PlotConfigInfo(new IntPtr(Module1.GetPlotConfigInfoAt(GetImpObj(), index)), false);
+      }
     }
+
+    public void CopyTo(Array array, int index)
+    {
+      for (int i = 0; i < Count; i++)
+      {
+        array.SetValue(this[i], index + i);
+      }
+    }
+
+    bool System.Collections.ICollection.IsSynchronized => get_IsSynchronized();
+
+    object System.Collections.ICollection.SyncRoot => get_SyncRoot();
+  }
 }
