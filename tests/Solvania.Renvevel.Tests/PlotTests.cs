@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Solvania.Renvevel.Geometry;
 using Solvania.Renvevel.PlottingServices;
+using Solvania.Renvevel.Publishing;
 using Xunit;
 
 namespace Solvania.Renvevel.Tests
@@ -140,6 +141,9 @@ namespace Solvania.Renvevel.Tests
             Assert.Equal("((210,297),(5,5),(205,292))", a4.ToString());
             Assert.True(a4 == new MediaBounds(new Point2d(210, 297), new Point2d(5, 5), new Point2d(205, 292.00000000001)));
             Assert.True(a4 != new MediaBounds(new Point2d(210, 297), new Point2d(5, 5), new Point2d(205, 290)));
+
+            Assert.Empty(new EPlotPropertyBag().Properties);
+            Assert.Empty(new EPlotPropertyBag("sheet", null, null).Properties);
         }
     }
 }

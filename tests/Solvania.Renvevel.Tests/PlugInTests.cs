@@ -83,7 +83,7 @@ namespace Solvania.Renvevel.Tests
     public class PlugInTests
     {
         [Fact]
-        public void LoadingAPlugInDefinesItsCommandsUntilTerminate()
+        public unsafe void LoadingAPlugInDefinesItsCommandsUntilTerminate()
         {
             int initialized = PlugIn.Initialized, terminated = PlugIn.Terminated;
             int greeted = PlugIn.Greeted, hellos = PlugIn.Hellos;
@@ -98,6 +98,9 @@ namespace Solvania.Renvevel.Tests
             Assert.Equal(terminated + 1, PlugIn.Terminated);
             Assert.False(GcEdCommandStack.IsDefined("TGREET"));
             Assert.False(Module1.InvokeLispFunction("THELLO"));
+            GcApDocManager.New("DocT");
+            Assert.False(Module1.InvokeLispFunction("THELLO"));
+            GcApDocManager.Close("DocT");
         }
 
         [Fact]

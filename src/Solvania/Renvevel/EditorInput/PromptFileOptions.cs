@@ -396,8 +396,8 @@ public class PromptFileNameResult : PromptResult
     /// <returns>A <see cref="System.String" /> that represents this instance.</returns>
     public override string ToString()
     {
-        // Array.ToString returns the type name, not the file names. It throws if mFiles is null.
-        string result = mFiles.ToString();
+        // The file names, separated by ", "; no files give empty text.
+        string result = string.Join(", ", mFiles ?? new string[0]);
         GC.KeepAlive(this);
         return result;
     }
@@ -409,7 +409,7 @@ public class PromptFileNameResult : PromptResult
     public string ToString(IFormatProvider provider)
     {
         // This ignores the provider and returns the same text as ToString().
-        string result = mFiles.ToString();
+        string result = string.Join(", ", mFiles ?? new string[0]);
         GC.KeepAlive(this);
         return result;
     }

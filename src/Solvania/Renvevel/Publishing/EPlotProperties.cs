@@ -223,8 +223,8 @@ namespace Solvania.Renvevel.Publishing
 		{
 			get
 			{
-				// Null here means lock(SyncRoot) would throw.
-				return null;
+				// The list's own lock object, so lock(SyncRoot) guards the stored properties.
+				return m_properties.SyncRoot;
 			}
 		}
 		public bool IsSynchronized

@@ -60,7 +60,8 @@ namespace Solvania.Renvevel.Publishing
     private string m_namespaceUrl;
     private string m_namespaceLocation;
     /// <summary>
-    /// References and properties start null in both constructors, so readers must handle null.
+    /// References start null in both constructors, so readers must handle null; properties start
+    /// as an empty collection.
     /// </summary>
     private StringCollection m_references;
     private EPlotPropertyCollection m_propertyCollection;
@@ -71,7 +72,7 @@ namespace Solvania.Renvevel.Publishing
       m_namespaceUrl = null;
       m_namespaceLocation = null;
       m_references = null;
-      m_propertyCollection = null;
+      m_propertyCollection = new EPlotPropertyCollection();
       
     }
     
@@ -81,11 +82,11 @@ namespace Solvania.Renvevel.Publishing
       m_namespaceUrl = namespaceUrl;
       m_namespaceLocation = namespaceLocation;
       m_references = null;
-      m_propertyCollection = null;
+      m_propertyCollection = new EPlotPropertyCollection();
     }
     
     /// <summary>
-    /// Read-only and never assigned here, so this always returns null.
+    /// Read-only; both constructors give the bag its own empty collection.
     /// </summary>
     public EPlotPropertyCollection Properties
     {
