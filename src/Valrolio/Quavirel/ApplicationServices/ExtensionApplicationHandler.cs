@@ -178,6 +178,13 @@ namespace Valrolio.Quavirel.ApplicationServices
             if (disposing)
             {
                 DeleteUnmanagedObject();
+                // A disposed script function stops following the drawings, so no later
+                // activation registers it again.
+                if (m_bLisp)
+                {
+                    Valrolio.Quavirel.ApplicationServices.Core.Application.DocumentManager.DocumentToBeDestroyed -= new DocumentCollectionEventHandler(OnDocumentToBeDestroyed);
+                    Valrolio.Quavirel.ApplicationServices.Core.Application.DocumentManager.DocumentActivated -= new DocumentCollectionEventHandler(OnDocumentActivated);
+                }
             }
         }
 

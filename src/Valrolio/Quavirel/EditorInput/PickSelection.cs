@@ -256,7 +256,7 @@ namespace Valrolio.Quavirel.EditorInput
 
 		public string ToString(IFormatProvider provider)
 		{
-			return base.ToString(provider) + string.Format("{0}", mDescriptor);
+			return base.ToString(provider) + string.Concat(mDescriptor ?? new PickPointDescriptor[0]);
 		}
 	}
 
@@ -391,7 +391,7 @@ namespace Valrolio.Quavirel.EditorInput
 
 		public string ToString(IFormatProvider provider)
 		{
-			return base.ToString(provider) + string.Format("{0}", mDescriptor);
+			return base.ToString(provider) + string.Concat(mDescriptor ?? new PickPointDescriptor[0]);
 		}
 
 		internal void SetPickPoints(PickPointDescriptor[] value)
@@ -432,7 +432,7 @@ namespace Valrolio.Quavirel.EditorInput
 
 		public string ToString(IFormatProvider provider)
 		{
-			return base.ToString(provider) + string.Format("{0}", mDescriptor);
+			return base.ToString(provider) + string.Concat(mDescriptor ?? new PickPointDescriptor[0]);
 		}
 	}
 }

@@ -26,7 +26,7 @@ namespace Valrolio.Quavirel.EditorInput
 
 		public string ToString(IFormatProvider provider)
 		{
-			return base.ToString(provider) + $"({mMat},), {mContainers}";
+			return base.ToString(provider) + string.Format(provider, "({0},), {1}", mMat, string.Concat(mContainers ?? new ObjectId[0]));
 		}
 
 		public Matrix3d Transform => mMat;

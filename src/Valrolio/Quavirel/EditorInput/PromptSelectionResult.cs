@@ -24,7 +24,7 @@ namespace Valrolio.Quavirel.EditorInput
             SelectionSet ss = mValue;
             PromptStatus status = mStatus;
 
-            return String.Format("({0},), {1}", status, ss);
+            return String.Format("({0},{1})", status, ss);
         }
 
         private PromptStatus mStatus;

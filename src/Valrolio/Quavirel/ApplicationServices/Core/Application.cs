@@ -595,7 +595,7 @@ namespace Valrolio.Quavirel.ApplicationServices.Core
             formToShow.Owner = owner;
 
             // Need to show with single border to retain size / position.  Specify persistSizeAndPosition = true for these conditions.
-            if (persistSizeAndPosition)
+            if (!formToShow.AllowsTransparency && persistSizeAndPosition)
             {
                 formToShow.WindowStyle = System.Windows.WindowStyle.SingleBorderWindow;
             }
@@ -607,7 +607,7 @@ namespace Valrolio.Quavirel.ApplicationServices.Core
             owningWindow.Owner = owner;
 
             // Need to show with single border to retain size / position.  Specify persistSizeAndPosition = true for these conditions.
-            if (persistSizeAndPosition)
+            if (!formToShow.AllowsTransparency && persistSizeAndPosition)
             {
                 formToShow.WindowStyle = System.Windows.WindowStyle.SingleBorderWindow;
             }
@@ -621,7 +621,7 @@ namespace Valrolio.Quavirel.ApplicationServices.Core
             formToShow.Owner = owner;
 
             // Need to show with single border to retain size / position.  Specify persistSizeAndPosition = true for these conditions.
-            if (persistSizeAndPosition)
+            if (!formToShow.AllowsTransparency && persistSizeAndPosition)
             {
                 formToShow.WindowStyle = System.Windows.WindowStyle.SingleBorderWindow;
             }
