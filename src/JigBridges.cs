@@ -71,7 +71,7 @@ internal unsafe struct GcMgEntityJig
 internal partial class Module1
 {
     /// <summary>Builds the native half of a DrawJig in place over obj.</summary>
-    internal static unsafe GcMgDrawJig* flt(GcMgDrawJig* obj, DrawJig drawJig)
+    internal static unsafe GcMgDrawJig* ConstructDrawJig(GcMgDrawJig* obj, DrawJig drawJig)
     {
         GcRxObject.Construct(&obj->m_base.m_base.m_header, new GcMgDrawJig.Overrides());
         SetJigHandle(&obj->m_base.m_jig, drawJig);
@@ -80,7 +80,7 @@ internal partial class Module1
     }
 
     /// <summary>Builds the native half of an EntityJig in place over obj, holding its entity.</summary>
-    internal static unsafe GcMgEntityJig* fly(GcMgEntityJig* obj, EntityJig entityJig, Entity entity)
+    internal static unsafe GcMgEntityJig* ConstructEntityJig(GcMgEntityJig* obj, EntityJig entityJig, Entity entity)
     {
         GcRxObject.Construct(&obj->m_base.m_base.m_header, new GcMgEntityJig.Overrides());
         SetJigHandle(&obj->m_base.m_jig, entityJig);

@@ -894,7 +894,7 @@ internal partial class Module1
     /// Placement form: nothing is allocated, and size is ignored; the caller's memory at where is
     /// returned as is.
     /// </summary>
-    internal static unsafe void* PlaceNewCu(ulong size, void* where, cc.__clr_placement_new_t placement)
+    internal static unsafe void* PlaceNew(ulong size, void* where, cc.__clr_placement_new_t placement)
     {
         return where;
     }
@@ -1112,7 +1112,7 @@ internal partial class Module1
     {
     }
 
-    internal static unsafe void* PlaceNewCu(ulong size, void* where, ad.__clr_placement_new_t placement)
+    internal static unsafe void* PlaceNew(ulong size, void* where, ad.__clr_placement_new_t placement)
     {
         return where;
     }

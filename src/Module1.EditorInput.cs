@@ -237,7 +237,7 @@ internal unsafe partial class Module1
    }
 
    [SecuritySafeCritical]
-   internal static unsafe PointMonitorEventHandler GetPointMonitorDelegate(EditorHandle* handle)
+   internal static unsafe PointMonitorEventHandler GetPointMonitorDelegate(PointMonitorHandle* handle)
    {
       IntPtr intPtr = new IntPtr(*(long*)handle);
       GCHandle gCHandle = (GCHandle)intPtr;
@@ -245,7 +245,7 @@ internal unsafe partial class Module1
    }
 
    [SecuritySafeCritical]
-   internal static unsafe PointMonitorEventHandler GetPointMonitorTarget(EditorHandle* handle)
+   internal static unsafe PointMonitorEventHandler GetPointMonitorTarget(PointMonitorHandle* handle)
    {
       IntPtr intPtr = new IntPtr(*(long*)handle);
       GCHandle gCHandle = (GCHandle)intPtr;
@@ -254,7 +254,7 @@ internal unsafe partial class Module1
 
    [SecurityCritical]
    [DebuggerStepThrough]
-   internal static unsafe EditorHandle* SetPointMonitorDelegate(EditorHandle* handle, PointMonitorEventHandler t)
+   internal static unsafe PointMonitorHandle* SetPointMonitorDelegate(PointMonitorHandle* handle, PointMonitorEventHandler t)
    {
       IntPtr intPtr = new IntPtr(*(long*)handle);
       GCHandle gCHandle = (GCHandle)intPtr;
@@ -292,7 +292,7 @@ internal unsafe partial class Module1
    }
 
    [SecuritySafeCritical]
-   internal static unsafe Editor GetEditorFromHandle(EditorHandle2* handle)
+   internal static unsafe Editor GetEditorFromHandle(EditorHandle* handle)
    {
       IntPtr intPtr = new IntPtr(*(long*)handle);
       GCHandle gCHandle = (GCHandle)intPtr;
@@ -544,7 +544,7 @@ internal unsafe partial class Module1
    }
 
    [SecuritySafeCritical]
-   internal static unsafe Editor GetEditorFromPointer(EditorHandle2* handle)
+   internal static unsafe Editor GetEditorFromPointer(EditorHandle* handle)
    {
       IntPtr intPtr = new IntPtr(*(long*)handle);
       GCHandle gCHandle = (GCHandle)intPtr;
@@ -950,9 +950,9 @@ internal unsafe partial class Module1
    /// <summary>
    /// Writes the raw 64-bit id value directly into the id's storage.
    /// </summary>
-   internal static unsafe GcDbObjectId* SetObjectIdValue(GcDbObjectId* id, long oldId)
+   internal static unsafe GcDbObjectId* SetObjectIdValue(GcDbObjectId* id, long value)
    {
-      *(long*)id = oldId;
+      *(long*)id = value;
       return id;
    }
 
@@ -968,12 +968,12 @@ internal unsafe partial class Module1
    /// </summary>
    internal static unsafe GcRxModule* gcrxCreateModuleObject(HINSTANCE__** hModule)
    {
-      if (cqz == null)
+      if (m_pModuleObject == null)
       {
-         cqz = (GcRxModule*)fvc(*(long*)hModule);
+         m_pModuleObject = (GcRxModule*)fvc(*(long*)hModule);
          *(long*)hModule = 0L;
       }
-      return cqz;
+      return m_pModuleObject;
    }
 
    /// <summary>
@@ -993,7 +993,7 @@ internal unsafe partial class Module1
    /// </summary>
    internal static unsafe void deleteModuleObject()
    {
-      cqz = null;
+      m_pModuleObject = null;
    }
 
    internal static unsafe GcRx.AppRetCode HandleModuleMessage(GccoremgdModule* module, GcRx.AppMsgCode msg, void* pkt)
@@ -1034,9 +1034,9 @@ internal unsafe partial class Module1
       return handle;
    }
 
-   internal static unsafe void DisposeModuleHandle(ModuleHandle* handle)
+   internal static unsafe void DisposeModuleHandle(GccoremgdModule* module)
    {
-      fum((GccoremgdModule*)handle);
+      fum(module);
    }
 
    internal static unsafe GcMgObjectFactoryBase** GetFactoryAt(ObjectFactoryArray* array, int index)

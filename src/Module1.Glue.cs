@@ -4,7 +4,7 @@ using System.Runtime.InteropServices;
 internal partial class Module1
 {
     /// <summary>The module object of this library, made once by gcrxCreateModuleObject.</summary>
-    private static unsafe GcRxModule* cqz;
+    private static unsafe GcRxModule* m_pModuleObject;
 
     /// <summary>
     /// Frees the GCHandle held by the slot and zeroes it, like the other handle releases.

@@ -232,7 +232,7 @@ internal partial class Module1
         return (GcPlDSDEntry*)(*(long*)array + index * 16L);
     }
 
-    internal static unsafe GcPlDSDEntries* ResetKnBuffer(GcPlDSDEntries* array)
+    internal static unsafe GcPlDSDEntries* ResetDsdEntries(GcPlDSDEntries* array)
     {
         // Only the length is set to 0; the element storage the array points to is left as it is.
         SetDsdEntryLength(array, 0);
@@ -580,14 +580,14 @@ internal partial class Module1
             CheckedMemCopyE(pDest, (ulong)nBufLen * 4ul, pSource, (ulong)nCount * 4ul);
     }
 
-    internal static unsafe ArrayBufferA* ClearWrObject(ArrayBufferA* buffer)
+    internal static unsafe ArrayBufferA* ResetArrayBufferA(ArrayBufferA* buffer)
     {
         // Only the length is set to 0; the element storage is left as it is.
         SetArrayBufferALength(buffer, 0);
         return buffer;
     }
 
-    internal static unsafe ArrayBufferB* ClearWqObject(ArrayBufferB* buffer)
+    internal static unsafe ArrayBufferB* ResetArrayBufferB(ArrayBufferB* buffer)
     {
         SetArrayBufferBLength(buffer, 0);
         return buffer;
@@ -667,7 +667,7 @@ internal partial class Module1
             FreeNativeMemory(pwsz);
     }
 
-    internal static unsafe void PlaceDeleteCu(void* memory, void* where, PlacementScopeA.__clr_placement_new_t tag)
+    internal static unsafe void delete(void* memory, void* where, PlacementScopeA.__clr_placement_new_t tag)
     {
     }
 
@@ -675,7 +675,7 @@ internal partial class Module1
     /// Placement form: no memory is allocated, and the given address is returned for construction
     /// in place.
     /// </summary>
-    internal static unsafe void* PlaceNewCu(ulong size, void* where, PlacementScopeA.__clr_placement_new_t tag)
+    internal static unsafe void* PlaceNew(ulong size, void* where, PlacementScopeA.__clr_placement_new_t tag)
     {
         return where;
     }
@@ -757,11 +757,11 @@ internal partial class Module1
         return root;
     }
 
-    internal static unsafe void PlaceDeleteCu(void* memory, void* where, PlacementScopeB.__clr_placement_new_t tag)
+    internal static unsafe void delete(void* memory, void* where, PlacementScopeB.__clr_placement_new_t tag)
     {
     }
 
-    internal static unsafe void* PlaceNewCu(ulong size, void* where, PlacementScopeB.__clr_placement_new_t tag)
+    internal static unsafe void* PlaceNew(ulong size, void* where, PlacementScopeB.__clr_placement_new_t tag)
     {
         return where;
     }
@@ -864,11 +864,11 @@ internal partial class Module1
     {
     }
 
-    internal static unsafe void PlaceDeleteCu(void* memory, void* where, PlacementScopeC.__clr_placement_new_t tag)
+    internal static unsafe void delete(void* memory, void* where, PlacementScopeC.__clr_placement_new_t tag)
     {
     }
 
-    internal static unsafe void* PlaceNewCu(ulong size, void* where, PlacementScopeC.__clr_placement_new_t tag)
+    internal static unsafe void* PlaceNew(ulong size, void* where, PlacementScopeC.__clr_placement_new_t tag)
     {
         return where;
     }

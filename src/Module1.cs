@@ -15,7 +15,7 @@ internal partial class Module1
 	/// Placement-new form: returns the caller's storage unchanged and allocates nothing, so the
 	/// object is built in place at _Where.
 	/// </summary>
-	internal unsafe static void* PlaceNewCu(ulong size, void* _Where, dh.__clr_placement_new_t tag)
+	internal unsafe static void* PlaceNew(ulong size, void* _Where, dh.__clr_placement_new_t tag)
 	{
 		return _Where;
 	}
@@ -739,11 +739,11 @@ internal partial class Module1
 		return 9223372036854775807L;
 	}
 
-	internal unsafe static ulong* LargerULongRef(ulong* _Left, ulong* _Right)
+	internal unsafe static ulong* SmallerULongRef(ulong* _Left, ulong* _Right)
 	{
 		ulong* result;
-		// Despite the name, this returns _Left whenever _Right is at least _Left, so it yields the
-		// smaller value and the left one on a tie.
+		// Returns _Left whenever _Right is at least _Left, so it yields the smaller value and the
+		// left one on a tie.
 		if ((ulong)(*(long*)_Right) >= (ulong)(*(long*)_Left))
 		{
 			result = _Left;
@@ -1023,7 +1023,7 @@ internal partial class Module1
 	{
 	}
 
-	internal unsafe static void* PlaceNewCu(ulong size, void* _Where, cu.__clr_placement_new_t tag)
+	internal unsafe static void* PlaceNew(ulong size, void* _Where, cu.__clr_placement_new_t tag)
 	{
 		return _Where;
 	}
@@ -1035,7 +1035,7 @@ internal partial class Module1
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
-	internal unsafe static void FreeOpaqueHandle(EditorHandle* handle)
+	internal unsafe static void FreePointMonitorHandle(PointMonitorHandle* handle)
 	{
 		IntPtr value = new IntPtr((void*)(*(long*)handle));
 		GCHandle gcHandle = (GCHandle)value;
@@ -1045,7 +1045,7 @@ internal partial class Module1
 
 	[DebuggerStepThrough]
 	[SecuritySafeCritical]
-	internal unsafe static EditorHandle* AllocateOpaqueHandle(EditorHandle* handle)
+	internal unsafe static PointMonitorHandle* AllocatePointMonitorHandle(PointMonitorHandle* handle)
 	{
 		IntPtr value = (IntPtr)GCHandle.Alloc(null);
 		*(long*)handle = (long)value.ToPointer();
@@ -1054,7 +1054,7 @@ internal partial class Module1
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
-	internal unsafe static void FreeOpaqueHandleNo(PointFilterHandle* handle)
+	internal unsafe static void FreePointFilterHandle(PointFilterHandle* handle)
 	{
 		IntPtr value = new IntPtr((void*)(*(long*)handle));
 		GCHandle gcHandle = (GCHandle)value;
@@ -1064,7 +1064,7 @@ internal partial class Module1
 
 	[DebuggerStepThrough]
 	[SecuritySafeCritical]
-	internal unsafe static PointFilterHandle* AllocateOpaqueHandleNo(PointFilterHandle* handle)
+	internal unsafe static PointFilterHandle* AllocatePointFilterHandle(PointFilterHandle* handle)
 	{
 		IntPtr value = (IntPtr)GCHandle.Alloc(null);
 		*(long*)handle = (long)value.ToPointer();
@@ -1073,7 +1073,7 @@ internal partial class Module1
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
-	internal unsafe static EditorHandle2* SetEditorHandle(EditorHandle2* handle, Editor editor)
+	internal unsafe static EditorHandle* SetEditorHandle(EditorHandle* handle, Editor editor)
 	{
 		IntPtr value = new IntPtr((void*)(*(long*)handle));
 		GCHandle gcHandle = (GCHandle)value;
@@ -1083,7 +1083,7 @@ internal partial class Module1
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
-	internal unsafe static void FreeEditorHandle(EditorHandle2* handle)
+	internal unsafe static void FreeEditorHandle(EditorHandle* handle)
 	{
 		IntPtr value = new IntPtr((void*)(*(long*)handle));
 		GCHandle gcHandle = (GCHandle)value;
@@ -1093,7 +1093,7 @@ internal partial class Module1
 
 	[SecuritySafeCritical]
 	[DebuggerStepThrough]
-	internal unsafe static EditorHandle2* AllocateEditorHandle(EditorHandle2* handle)
+	internal unsafe static EditorHandle* AllocateEditorHandle(EditorHandle* handle)
 	{
 		IntPtr value = (IntPtr)GCHandle.Alloc(null);
 		*(long*)handle = (long)value.ToPointer();
@@ -1169,7 +1169,7 @@ internal partial class Module1
 	{
 	}
 
-	internal unsafe static void* PlaceNewCu(ulong size, void* _Where, fl.__clr_placement_new_t tag)
+	internal unsafe static void* PlaceNew(ulong size, void* _Where, fl.__clr_placement_new_t tag)
 	{
 		return _Where;
 	}

@@ -9,8 +9,8 @@ using System.Runtime.InteropServices;
 [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct ApplicationHandle { long m_Storage; }
 [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct RecentDocumentHandle { long m_Storage; }
 [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct RecentDocumentCollectionHandle { long m_Storage; }
+[StructLayout(LayoutKind.Sequential, Size = 8)] internal struct PointMonitorHandle { long m_Storage; }
 [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct EditorHandle { long m_Storage; }
-[StructLayout(LayoutKind.Sequential, Size = 8)] internal struct EditorHandle2 { long m_Storage; }
 [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct PointFilterHandle { long m_Storage; }
 [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct DrawJigHandle { long m_Storage; }
 [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct EntityHandle { long m_Storage; }

@@ -11,9 +11,9 @@ internal struct UserConfigHandle
   private long m_handle;
 
   [SpecialName]
-  public static unsafe void ResetNative(UserConfigHandle* A_0)
+  public static unsafe void ResetNative(UserConfigHandle* handle)
   {
     // Passes the struct's own address, so the native side frees the handle in place.
-    Module1.FreeUserConfigHandle(A_0);
+    Module1.FreeUserConfigHandle(handle);
   }
 }

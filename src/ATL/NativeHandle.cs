@@ -13,10 +13,10 @@ namespace ATL
       private long m_handle;
 
       [SpecialName]
-      public static unsafe void DestroyNative(NativeHandle* A_0)
+      public static unsafe void DestroyNative(NativeHandle* handle)
       {
           // Passes the struct's own address, so the native side releases the handle in place.
-          Module1.ReleaseNativeHandle(A_0);
+          Module1.ReleaseNativeHandle(handle);
       }
   }
 }

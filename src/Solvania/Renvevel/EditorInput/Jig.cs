@@ -143,7 +143,7 @@ public abstract class DrawJig : Jig
             {
                 // The native object is built in place over the raw allocation and bound to this
                 // managed jig.
-                return (GcMgJig*)Module1.flt(obj, this);
+                return (GcMgJig*)Module1.ConstructDrawJig(obj, this);
             }
             // If the allocation failed, null is returned instead of throwing. Jig then stores a
             // null native pointer.
@@ -214,7 +214,7 @@ public abstract class EntityJig : Jig
             {
                 // CreateImpJig runs from the base Jig constructor before the EntityJig constructor
                 // body has assigned mEntity, so the entity comes from the base.
-                return (GcMgJig*)Module1.fly(obj, this, mJigEntity);
+                return (GcMgJig*)Module1.ConstructEntityJig(obj, this, mJigEntity);
             }
             return default;
         }

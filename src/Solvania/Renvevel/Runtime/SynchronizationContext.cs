@@ -85,9 +85,9 @@ public sealed class SynchronizationContext : System.Threading.SynchronizationCon
 		/// Restores the previous context only on an explicit Dispose. Nothing is done from
 		/// finalization, because the context belongs to the thread that created the scope.
 		/// </summary>
-		protected virtual void Dispose ([MarshalAs(UnmanagedType.U1)] bool A_0)
+		protected virtual void Dispose ([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
-			if(A_0) 
+			if(disposing) 
 			{
 				RestorePrevious();
 			}
