@@ -108,17 +108,17 @@ namespace Solvania.Renvevel.Tests
         {
             MethodInfo method = typeof(PlugIn.Commands).GetMethod(nameof(PlugIn.Commands.Hello));
             var owner = new GcMgdCmdClass();
-            var first = new GcMdgCmdRun(owner, "TL1", "TL1", null, method, 0x801, null);
-            var command = new GcMdgCmdRun(owner, "TC1", "TC1", null, method, 0x7FF, null);
-            var second = new GcMdgCmdRun(owner, "TL2", "TL2", null, method, 0x800, null);
+            var first = new GcMgdCmdRun(owner, "TL1", "TL1", null, method, 0x801, null);
+            var command = new GcMgdCmdRun(owner, "TC1", "TC1", null, method, 0x7FF, null);
+            var second = new GcMgdCmdRun(owner, "TL2", "TL2", null, method, 0x800, null);
             owner.Add(first);
             owner.Add(command);
             owner.Add(second);
             try
             {
-                Assert.True(first.DefunWarpper());
-                Assert.True(command.DefunWarpper());
-                Assert.True(second.DefunWarpper());
+                Assert.True(first.DefunWrapper());
+                Assert.True(command.DefunWrapper());
+                Assert.True(second.DefunWrapper());
                 Assert.True(GcEdCommandStack.IsDefined("TC1"));
                 Assert.Equal(-1, Module1.LispFunctionCode("TC1"));
                 Assert.False(GcEdCommandStack.IsDefined("TL1"));

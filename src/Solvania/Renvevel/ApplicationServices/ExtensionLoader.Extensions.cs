@@ -77,10 +77,10 @@ namespace Solvania.Renvevel.ApplicationServices {
             foreach (MethodInfo method in type.GetMethods(BindingFlags.Public | kind)) {
                 foreach (object attribute in method.GetCustomAttributes(false)) {
                     if (attribute is ICommandLineCallable callable) {
-                        var run = new GcMdgCmdRun(commandClass, callable.LocalizedNameId ?? callable.GlobalName, callable.GlobalName,
+                        var run = new GcMgdCmdRun(commandClass, callable.LocalizedNameId ?? callable.GlobalName, callable.GlobalName,
                             callable.GroupName, method, (int)callable.Flags, callable.ContextMenuExtensionType);
                         commandClass.Add(run);
-                        run.DefunWarpper();
+                        run.DefunWrapper();
                     }
                 }
             }

@@ -12,7 +12,7 @@ namespace Solvania.Renvevel.ApplicationServices
     internal partial class GcMgdCmdClass : System.IDisposable
     {
         /// <summary>
-        /// Every element is cast to GcMdgCmdRun during cleanup, redefinition and undefinition. Any
+        /// Every element is cast to GcMgdCmdRun during cleanup, redefinition and undefinition. Any
         /// other element type throws InvalidCastException there.
         /// </summary>
         protected readonly System.Collections.ArrayList m_CmdArray = new System.Collections.ArrayList();
@@ -34,7 +34,7 @@ namespace Solvania.Renvevel.ApplicationServices
             {
                 do
                 {
-                    GcMdgCmdRun wrapper_impl = (GcMdgCmdRun)enumerator.Current;
+                    GcMgdCmdRun wrapper_impl = (GcMgdCmdRun)enumerator.Current;
                     wrapper_impl.Dispose();
                 } while (enumerator.MoveNext());
             }
@@ -66,7 +66,7 @@ namespace Solvania.Renvevel.ApplicationServices
             {
                 do
                 {
-                    GcMdgCmdRun wrapper_impl = (GcMdgCmdRun)enumerator.Current;
+                    GcMgdCmdRun wrapper_impl = (GcMgdCmdRun)enumerator.Current;
                     wrapper_impl.DefunLispFun();
                 } while (enumerator.MoveNext());
             }
@@ -82,7 +82,7 @@ namespace Solvania.Renvevel.ApplicationServices
             {
                 do
                 {
-                    GcMdgCmdRun wrapper_impl = (GcMdgCmdRun)enumerator.Current;
+                    GcMgdCmdRun wrapper_impl = (GcMgdCmdRun)enumerator.Current;
                     wrapper_impl.UnDefunLispFun();
                 } while (enumerator.MoveNext());
             }

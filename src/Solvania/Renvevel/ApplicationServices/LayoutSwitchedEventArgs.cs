@@ -4,16 +4,16 @@ namespace Solvania.Renvevel.ApplicationServices
 {
     public sealed class LayoutSwitchedEventArgs : EventArgs
     {
-        private string m_firstline;
+        private string m_newLayout;
 
         /// <summary>
         /// Whatever is passed here is what NewLayout returns.
         /// </summary>
-        internal LayoutSwitchedEventArgs(string firstline)
+        internal LayoutSwitchedEventArgs(string newLayout)
         {
-            m_firstline = firstline;
+            m_newLayout = newLayout;
         }
 
-        public string NewLayout => m_firstline;
+        public string NewLayout => m_newLayout;
     }
 }

@@ -58,12 +58,12 @@ namespace Solvania.Renvevel.EditorInput
 		public static unsafe Matrix3d GeMatrixToMgd(GcGeMatrix3d* mat)
 		{
 			double[] matrix = new double[16];
-			int index2 = 0;
-			for (int index3 = 0; index3 < 4; ++index3)
+			int rowStart = 0;
+			for (int row = 0; row < 4; ++row)
 			{
-				for (int index4 = 0; index4 < 4; ++index4)
-					matrix[index2 + index4] = Module1.fpr(mat, (uint)index3, (uint)index4);
-				index2 += 4;
+				for (int column = 0; column < 4; ++column)
+					matrix[rowStart + column] = Module1.fpr(mat, (uint)row, (uint)column);
+				rowStart += 4;
 			}
 			return new Matrix3d(matrix);
 		}

@@ -29,22 +29,22 @@ namespace Solvania.Renvevel.EditorInput {
 			// collection.
 			if ((pKeywords != null) && (*pKeywords != '\0'))
 			{
-				String rgs = new String(pKeywords);
-				String strings2 = new String(pKeywords);
-				int index = rgs.IndexOf('_');
+				String globalKeywords = new String(pKeywords);
+				String localKeywords = new String(pKeywords);
+				int index = globalKeywords.IndexOf('_');
 				if (index != -1)
 				{
-					strings2 = rgs.Substring(0, index);
-					rgs = rgs.Substring(index + 1);
+					localKeywords = globalKeywords.Substring(0, index);
+					globalKeywords = globalKeywords.Substring(index + 1);
 				}
 
-				rgs = rgs.Trim();
-				strings2 = strings2.Trim();
-				String strings3 = new String(promptString);
-				strings3 = strings3 + "[";
-				strings3 = strings3 + strings2;
-				strings3 = strings3 + "]";
-				this.SetMessageAndKeywords(strings3, rgs);
+				globalKeywords = globalKeywords.Trim();
+				localKeywords = localKeywords.Trim();
+				String messageAndKeywords = new String(promptString);
+				messageAndKeywords = messageAndKeywords + "[";
+				messageAndKeywords = messageAndKeywords + localKeywords;
+				messageAndKeywords = messageAndKeywords + "]";
+				this.SetMessageAndKeywords(messageAndKeywords, globalKeywords);
 			}
 			else
 			{
@@ -61,22 +61,22 @@ namespace Solvania.Renvevel.EditorInput {
 			mDefaultValue = null;
 			if ((pKeywords != null) && (*pKeywords != '\0'))
 			{
-				String rgs = new String(pKeywords);
-				String strings2 = new String(pKeywords);
-				int index = rgs.IndexOf('_');
+				String globalKeywords = new String(pKeywords);
+				String localKeywords = new String(pKeywords);
+				int index = globalKeywords.IndexOf('_');
 				if (index != -1)
 				{
-					strings2 = rgs.Substring(0, index);
-					rgs = rgs.Substring(index + 1);
+					localKeywords = globalKeywords.Substring(0, index);
+					globalKeywords = globalKeywords.Substring(index + 1);
 				}
 
-				rgs = rgs.Trim();
-				strings2 = strings2.Trim();
-				String strings3 = new String(promptString);
-				strings3 = strings3 + "[";
-				strings3 = strings3 + strings2;
-				strings3 = strings3 + "]";
-				this.SetMessageAndKeywords(strings3, rgs);
+				globalKeywords = globalKeywords.Trim();
+				localKeywords = localKeywords.Trim();
+				String messageAndKeywords = new String(promptString);
+				messageAndKeywords = messageAndKeywords + "[";
+				messageAndKeywords = messageAndKeywords + localKeywords;
+				messageAndKeywords = messageAndKeywords + "]";
+				this.SetMessageAndKeywords(messageAndKeywords, globalKeywords);
 			}
 			else
 			{

@@ -39,18 +39,18 @@ public partial class Window : DisposableWrapper, IWin32Window
     /// </summary>
     public static unsafe System.Windows.Vector GetDeviceIndependentScale(IntPtr hWnd)
     {
-        HDC__* ptr = (HDC__*)0;
-        HWND__* ptr2 = (HWND__*)hWnd.ToPointer();
-        ptr = GetWindowDC(ptr2);
+        HDC__* hdc = (HDC__*)0;
+        HWND__* windowHandle = (HWND__*)hWnd.ToPointer();
+        hdc = GetWindowDC(windowHandle);
         System.Windows.Vector result = new System.Windows.Vector(1.0, 1.0);
-        if (ptr != null)
+        if (hdc != null)
         {
             // The division is done in double so that fractional scales such as 1.25 are kept.
-            result.X = (double)GetDeviceCaps(ptr, 88) / 96.0;
-            result.Y = (double)GetDeviceCaps(ptr, 90) / 96.0;
+            result.X = (double)GetDeviceCaps(hdc, 88) / 96.0;
+            result.Y = (double)GetDeviceCaps(hdc, 90) / 96.0;
             // The context is released only when it was obtained, and only after both readings are
             // taken.
-            ReleaseDC(ptr2, ptr);
+            ReleaseDC(windowHandle, hdc);
         }
 
         return result;

@@ -4,7 +4,7 @@ using System.Runtime.InteropServices;
 
 namespace Solvania.Renvevel.ApplicationServices
 {
-    internal partial class GcMdgCmdRun
+    internal partial class GcMgdCmdRun
     {
         /// <summary>
         /// Registers a command with the host's command stack: its callback is CmdWrapper, kept
@@ -78,7 +78,7 @@ namespace Solvania.Renvevel.ApplicationServices
     internal partial class GcMgdCmdClass
     {
         /// <summary>Adds a command run; disposing the class undefines it.</summary>
-        internal void Add(GcMdgCmdRun run)
+        internal void Add(GcMgdCmdRun run)
         {
             m_CmdArray.Add(run);
         }

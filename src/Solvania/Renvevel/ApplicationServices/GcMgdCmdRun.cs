@@ -10,12 +10,12 @@ using Solvania.Renvevel.Internal;
 namespace Solvania.Renvevel.ApplicationServices
 {
     /// <summary>
-    /// Class GcMdgCmdRun
+    /// Class GcMgdCmdRun
     /// </summary>
     /// <exclude/>
-    internal partial class GcMdgCmdRun : IDisposable
+    internal partial class GcMgdCmdRun : IDisposable
     {
-        protected GcMgdCmdClass m_pOverCmdClass;
+        protected GcMgdCmdClass m_pOwnerCmdClass;
         protected string m_globalName;
         protected string m_localName;
         protected string m_groupName;
@@ -38,14 +38,14 @@ namespace Solvania.Renvevel.ApplicationServices
         {
             // LispWrapper returns 1 only after Invoke has returned. KeepAlive keeps this handler
             // reachable while the user method runs.
-            m_pOverCmdClass.Invoke(m_mi, true);
+            m_pOwnerCmdClass.Invoke(m_mi, true);
             GC.KeepAlive(this);
             return 1;
         }
 
         private void CmdWrapper()
         {
-            m_pOverCmdClass.Invoke(m_mi, false);
+            m_pOwnerCmdClass.Invoke(m_mi, false);
             GC.KeepAlive(this);
         }
         // Public Constructors
@@ -53,9 +53,9 @@ namespace Solvania.Renvevel.ApplicationServices
         /// <summary>
         /// Constructor
         /// </summary>
-        public unsafe GcMdgCmdRun(GcMgdCmdClass pOverCmdClass, string localName, string globalName, string groupName, System.Reflection.MethodInfo mi, int flag, Type contextMenuExtensionType)
+        public unsafe GcMgdCmdRun(GcMgdCmdClass pOwnerCmdClass, string localName, string globalName, string groupName, System.Reflection.MethodInfo mi, int flag, Type contextMenuExtensionType)
         {
-            m_pOverCmdClass = pOverCmdClass;
+            m_pOwnerCmdClass = pOwnerCmdClass;
             m_localName = localName;
             m_globalName = globalName;
             m_groupName = groupName;
@@ -96,7 +96,7 @@ namespace Solvania.Renvevel.ApplicationServices
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
-        public bool DefunWarpper()
+        public bool DefunWrapper()
         {
             // The command registration is tried first. The LISP registration runs only when it
             // returns false, so at most one of the two reports success per call.
