@@ -312,7 +312,7 @@ internal partial class Module1
 	{
 	}
 
-	internal unsafe static NodeAllocator* AsSkPointer(SizedBlock25* value)
+	internal unsafe static NodeAllocator* AsNodeAllocator(SizedBlock25* value)
 	{
 		return (NodeAllocator*)value;
 	}
@@ -329,7 +329,7 @@ internal partial class Module1
 		return target;
 	}
 
-	internal unsafe static WordAllocator* AsSnPointer(sm* value)
+	internal unsafe static WordAllocator* AsWordAllocator(sm* value)
 	{
 		return (WordAllocator*)value;
 	}
@@ -362,12 +362,12 @@ internal partial class Module1
 		return (ElementArray*)pointer;
 	}
 
-	internal unsafe static NodeAllocator* AsSkPointerFromSo(so* value)
+	internal unsafe static NodeAllocator* AsNodeAllocatorFromSo(so* value)
 	{
 		return (NodeAllocator*)value;
 	}
 
-	internal unsafe static float* AsFloatPointerFromSf(SizedBlock16* value)
+	internal unsafe static float* AsFloatPointerFromBlock16(SizedBlock16* value)
 	{
 		return (float*)value;
 	}
@@ -496,7 +496,7 @@ internal partial class Module1
 		return target;
 	}
 
-	internal unsafe static NodeAllocator* ForwardSkSelf(NodeAllocator* allocator, sg* other)
+	internal unsafe static NodeAllocator* ForwardNodeAllocator(NodeAllocator* allocator, sg* other)
 	{
 		return allocator;
 	}
@@ -511,7 +511,7 @@ internal partial class Module1
 		return _Arg;
 	}
 
-	internal unsafe static SizedBlock28* IdentityRw(SizedBlock28* _Arg)
+	internal unsafe static SizedBlock28* IdentityBlock28(SizedBlock28* _Arg)
 	{
 		return _Arg;
 	}
@@ -549,7 +549,7 @@ internal partial class Module1
 		return _Val;
 	}
 
-	internal unsafe static GcApRecentDocument** AsRecentDocumentPointerPointerRw(SizedBlock28* _Val)
+	internal unsafe static GcApRecentDocument** AsRecentDocumentPointerPointerFromBlock28(SizedBlock28* _Val)
 	{
 		return (GcApRecentDocument**)_Val;
 	}
@@ -617,7 +617,7 @@ internal partial class Module1
 		return (float*)buffer;
 	}
 
-	internal unsafe static NodeAllocator* AsSkPointerAlt(SizedBlock25* value)
+	internal unsafe static NodeAllocator* AsNodeAllocatorAlt(SizedBlock25* value)
 	{
 		return (NodeAllocator*)value;
 	}
@@ -627,7 +627,7 @@ internal partial class Module1
 		return 576460752303423487L;
 	}
 
-	internal unsafe static WordAllocator* AsSnPointerAlt(sm* value)
+	internal unsafe static WordAllocator* AsWordAllocatorAlt(sm* value)
 	{
 		return (WordAllocator*)value;
 	}
@@ -637,12 +637,12 @@ internal partial class Module1
 		return 2305843009213693951L;
 	}
 
-	internal unsafe static NodeAllocator* AsSkPointerSo(so* value)
+	internal unsafe static NodeAllocator* AsNodeAllocatorFromSoAlt(so* value)
 	{
 		return (NodeAllocator*)value;
 	}
 
-	internal unsafe static float* AsFloatPointerSf(SizedBlock16* value)
+	internal unsafe static float* AsFloatPointerFromBlock16Alt(SizedBlock16* value)
 	{
 		return (float*)value;
 	}
@@ -657,7 +657,7 @@ internal partial class Module1
 		return true;
 	}
 
-	internal unsafe static WordAllocator* ForwardSnSelf(WordAllocator* allocator, sg* other)
+	internal unsafe static WordAllocator* ForwardWordAllocator(WordAllocator* allocator, sg* other)
 	{
 		return allocator;
 	}
