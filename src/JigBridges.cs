@@ -43,8 +43,7 @@ internal unsafe struct GcMgDrawJig
     {
         public override bool worldDraw(GcEdJig* self, GcGiWorldDraw* draw)
         {
-            DrawJig jig = Module1.GetDrawJig(&((GcMgDrawJig*)self)->m_drawJig);
-            return jig.WorldDraw((Solvania.Renvevel.GraphicsInterface.WorldDraw)Solvania.Renvevel.Runtime.RXObject.Create((System.IntPtr)draw, false));
+            return Module1.GetDrawJig(&((GcMgDrawJig*)self)->m_drawJig).WorldDraw((Solvania.Renvevel.GraphicsInterface.WorldDraw)Solvania.Renvevel.Runtime.RXObject.Create((System.IntPtr)draw, false));
         }
     }
 }

@@ -124,8 +124,7 @@ internal unsafe partial class Module1
    {
       // The first 8 bytes of the handle hold a GCHandle as a 64-bit value. If that slot is zero,
       // the GCHandle conversion throws instead of returning null.
-      IntPtr intPtr = new IntPtr(*(long*)handle);
-      GCHandle gCHandle = (GCHandle)intPtr;
+      GCHandle gCHandle = (GCHandle)new IntPtr(*(long*)handle);
       return (DrawJig)gCHandle.Target;
    }
 
@@ -135,8 +134,7 @@ internal unsafe partial class Module1
    {
       // The GCHandle is freed first and the slot is then zeroed. Freeing the same handle twice, or
       // reading it after the free, would use a released GCHandle.
-      IntPtr intPtr = new IntPtr(*(long*)handle);
-      GCHandle gCHandle = (GCHandle)intPtr;
+      GCHandle gCHandle = (GCHandle)new IntPtr(*(long*)handle);
       gCHandle.Free();
       *(long*)handle = 0L;
    }
@@ -153,8 +151,7 @@ internal unsafe partial class Module1
    [SecuritySafeCritical]
    internal static unsafe Entity GetEntityFromHandle(EntityHandle* handle)
    {
-      IntPtr intPtr = new IntPtr(*(long*)handle);
-      GCHandle gCHandle = (GCHandle)intPtr;
+      GCHandle gCHandle = (GCHandle)new IntPtr(*(long*)handle);
       return (Entity)gCHandle.Target;
    }
 
@@ -162,8 +159,7 @@ internal unsafe partial class Module1
    [DebuggerStepThrough]
    internal static unsafe void FreeEntityHandle(EntityHandle* handle)
    {
-      IntPtr intPtr = new IntPtr(*(long*)handle);
-      GCHandle gCHandle = (GCHandle)intPtr;
+      GCHandle gCHandle = (GCHandle)new IntPtr(*(long*)handle);
       gCHandle.Free();
       *(long*)handle = 0L;
    }
@@ -180,16 +176,14 @@ internal unsafe partial class Module1
    [SecuritySafeCritical]
    internal static unsafe Jig GetJigFromHandle(JigHandle* handle)
    {
-      IntPtr intPtr = new IntPtr(*(long*)handle);
-      GCHandle gCHandle = (GCHandle)intPtr;
+      GCHandle gCHandle = (GCHandle)new IntPtr(*(long*)handle);
       return (Jig)gCHandle.Target;
    }
 
    [SecuritySafeCritical]
    internal static unsafe Jig GetJigFromPointer(JigHandle* handle)
    {
-      IntPtr intPtr = new IntPtr(*(long*)handle);
-      GCHandle gCHandle = (GCHandle)intPtr;
+      GCHandle gCHandle = (GCHandle)new IntPtr(*(long*)handle);
       return (Jig)gCHandle.Target;
    }
 
@@ -197,8 +191,7 @@ internal unsafe partial class Module1
    [DebuggerStepThrough]
    internal static unsafe void FreeJigHandle(JigHandle* handle)
    {
-      IntPtr intPtr = new IntPtr(*(long*)handle);
-      GCHandle gCHandle = (GCHandle)intPtr;
+      GCHandle gCHandle = (GCHandle)new IntPtr(*(long*)handle);
       gCHandle.Free();
       *(long*)handle = 0L;
    }
@@ -239,16 +232,14 @@ internal unsafe partial class Module1
    [SecuritySafeCritical]
    internal static unsafe PointMonitorEventHandler GetPointMonitorDelegate(PointMonitorHandle* handle)
    {
-      IntPtr intPtr = new IntPtr(*(long*)handle);
-      GCHandle gCHandle = (GCHandle)intPtr;
+      GCHandle gCHandle = (GCHandle)new IntPtr(*(long*)handle);
       return (PointMonitorEventHandler)gCHandle.Target;
    }
 
    [SecuritySafeCritical]
    internal static unsafe PointMonitorEventHandler GetPointMonitorTarget(PointMonitorHandle* handle)
    {
-      IntPtr intPtr = new IntPtr(*(long*)handle);
-      GCHandle gCHandle = (GCHandle)intPtr;
+      GCHandle gCHandle = (GCHandle)new IntPtr(*(long*)handle);
       return (PointMonitorEventHandler)gCHandle.Target;
    }
 
@@ -256,8 +247,7 @@ internal unsafe partial class Module1
    [DebuggerStepThrough]
    internal static unsafe PointMonitorHandle* SetPointMonitorDelegate(PointMonitorHandle* handle, PointMonitorEventHandler t)
    {
-      IntPtr intPtr = new IntPtr(*(long*)handle);
-      GCHandle gCHandle = (GCHandle)intPtr;
+      GCHandle gCHandle = (GCHandle)new IntPtr(*(long*)handle);
       // This replaces the target of the GCHandle already stored in the slot and allocates nothing.
       // The slot must already hold an allocated handle.
       gCHandle.Target = t;
@@ -267,16 +257,14 @@ internal unsafe partial class Module1
    [SecuritySafeCritical]
    internal static unsafe PointFilterEventHandler GetPointFilterDelegate(PointFilterHandle* handle)
    {
-      IntPtr intPtr = new IntPtr(*(long*)handle);
-      GCHandle gCHandle = (GCHandle)intPtr;
+      GCHandle gCHandle = (GCHandle)new IntPtr(*(long*)handle);
       return (PointFilterEventHandler)gCHandle.Target;
    }
 
    [SecuritySafeCritical]
    internal static unsafe PointFilterEventHandler GetPointFilterTarget(PointFilterHandle* handle)
    {
-      IntPtr intPtr = new IntPtr(*(long*)handle);
-      GCHandle gCHandle = (GCHandle)intPtr;
+      GCHandle gCHandle = (GCHandle)new IntPtr(*(long*)handle);
       return (PointFilterEventHandler)gCHandle.Target;
    }
 
@@ -284,8 +272,7 @@ internal unsafe partial class Module1
    [DebuggerStepThrough]
    internal static unsafe PointFilterHandle* SetPointFilterDelegate(PointFilterHandle* handle, PointFilterEventHandler t)
    {
-      IntPtr intPtr = new IntPtr(*(long*)handle);
-      GCHandle gCHandle = (GCHandle)intPtr;
+      GCHandle gCHandle = (GCHandle)new IntPtr(*(long*)handle);
       // This retargets the existing GCHandle. The slot must not be zero or freed.
       gCHandle.Target = t;
       return handle;
@@ -294,8 +281,7 @@ internal unsafe partial class Module1
    [SecuritySafeCritical]
    internal static unsafe Editor GetEditorFromHandle(EditorHandle* handle)
    {
-      IntPtr intPtr = new IntPtr(*(long*)handle);
-      GCHandle gCHandle = (GCHandle)intPtr;
+      GCHandle gCHandle = (GCHandle)new IntPtr(*(long*)handle);
       return (Editor)gCHandle.Target;
    }
 
@@ -546,8 +532,7 @@ internal unsafe partial class Module1
    [SecuritySafeCritical]
    internal static unsafe Editor GetEditorFromPointer(EditorHandle* handle)
    {
-      IntPtr intPtr = new IntPtr(*(long*)handle);
-      GCHandle gCHandle = (GCHandle)intPtr;
+      GCHandle gCHandle = (GCHandle)new IntPtr(*(long*)handle);
       return (Editor)gCHandle.Target;
    }
 
@@ -867,8 +852,7 @@ internal unsafe partial class Module1
    [SecuritySafeCritical]
    internal static unsafe Type GetTypeFromHandle(TypeHandle* handle)
    {
-      IntPtr intPtr = new IntPtr(*(long*)handle);
-      GCHandle gCHandle = (GCHandle)intPtr;
+      GCHandle gCHandle = (GCHandle)new IntPtr(*(long*)handle);
       return (Type)gCHandle.Target;
    }
 
@@ -876,11 +860,10 @@ internal unsafe partial class Module1
    [DebuggerStepThrough]
    internal static unsafe TypeHandle* SetTypeHandle(TypeHandle* handle, Type t)
    {
-      IntPtr intPtr = new IntPtr(*(long*)handle);
-      GCHandle gCHandle = (GCHandle)intPtr;
+      GCHandle gCHandle = (GCHandle)new IntPtr(*(long*)handle);
       // This retargets the GCHandle already in the slot. Use AllocTypeHandle first when the slot
       // is empty.
-      gCHandle.Target = (object)t;
+      gCHandle.Target = t;
       return handle;
    }
 
@@ -888,8 +871,7 @@ internal unsafe partial class Module1
    [DebuggerStepThrough]
    internal static unsafe void FreeTypeHandle(TypeHandle* handle)
    {
-      IntPtr intPtr = new IntPtr(*(long*)handle);
-      GCHandle gCHandle = (GCHandle)intPtr;
+      GCHandle gCHandle = (GCHandle)new IntPtr(*(long*)handle);
       gCHandle.Free();
       *(long*)handle = 0L;
    }
@@ -904,8 +886,7 @@ internal unsafe partial class Module1
    [SecuritySafeCritical]
    internal static unsafe Transient GetTransientFromHandle(TransientHandle* handle)
    {
-      IntPtr intPtr = new IntPtr(*(long*)handle);
-      GCHandle gCHandle = (GCHandle)intPtr;
+      GCHandle gCHandle = (GCHandle)new IntPtr(*(long*)handle);
       return (Transient)gCHandle.Target;
    }
 
@@ -913,8 +894,7 @@ internal unsafe partial class Module1
    [DebuggerStepThrough]
    internal static unsafe TransientHandle* SetTransientHandle(TransientHandle* handle, Transient t)
    {
-      IntPtr intPtr = new IntPtr(*(long*)handle);
-      GCHandle gCHandle = (GCHandle)intPtr;
+      GCHandle gCHandle = (GCHandle)new IntPtr(*(long*)handle);
       // This retargets the existing GCHandle. AllocEmptyTransientHandle creates a handle that can
       // later be assigned this way.
       gCHandle.Target = t;
@@ -925,8 +905,7 @@ internal unsafe partial class Module1
    [DebuggerStepThrough]
    internal static unsafe void FreeTransientHandle(TransientHandle* handle)
    {
-      IntPtr intPtr = new IntPtr(*(long*)handle);
-      GCHandle gCHandle = (GCHandle)intPtr;
+      GCHandle gCHandle = (GCHandle)new IntPtr(*(long*)handle);
       gCHandle.Free();
       *(long*)handle = 0L;
    }
@@ -1006,22 +985,18 @@ internal unsafe partial class Module1
    [DebuggerStepThrough]
    internal static unsafe void FreeDisposableHandle(DisposableHandle* handle)
    {
-      IntPtr intPtr = new IntPtr(*(long*)handle);
-      GCHandle gCHandle = (GCHandle)intPtr;
+      GCHandle gCHandle = (GCHandle)new IntPtr(*(long*)handle);
       gCHandle.Free();
       *(long*)handle = 0L;
    }
 
    [SpecialName]
-   internal static unsafe DisposableHandle* CopyDisposableHandle(DisposableHandle* handle, DisposableHandle* r)
+   internal static unsafe DisposableHandle* CopyDisposableHandle(DisposableHandle* handle, DisposableHandle* source)
    {
       // A second, independent GCHandle is allocated for the same target. Each copy must be freed
       // separately, and freeing one leaves the other valid.
-      IntPtr intPtr = new IntPtr(*(long*)r);
-      IntPtr intPtr2;
-      GCHandle gCHandle = (GCHandle)intPtr;
-      object target = gCHandle.Target;
-      intPtr2 = (IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(target);
+      GCHandle gCHandle = (GCHandle)new IntPtr(*(long*)source);
+      IntPtr intPtr2 = (IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(gCHandle.Target);
       *(long*)handle = (long)intPtr2.ToPointer();
       return handle;
    }

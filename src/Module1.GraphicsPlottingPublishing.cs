@@ -335,11 +335,10 @@ internal partial class Module1
 
     internal static unsafe void RaiseBeginPlot(CPlotReactor* pThis, GcPlPlotProgress* pPlotProgress, GcPlPlotReactor.PlotType type)
     {
-        var progressPtr = new IntPtr((void*)pPlotProgress);
         // The native plot type is cast by numeric value, so the native and managed PlotType enums
         // must keep identical values. Each raise builds its own PlotReactorManager and passes it
         // as the sender.
-        BeginPlotEventArgs args = new BeginPlotEventArgs(new PlotProgress(progressPtr, false), (Solvania.Renvevel.PlottingServices.PlotType)type);
+        BeginPlotEventArgs args = new BeginPlotEventArgs(new PlotProgress(new IntPtr(pPlotProgress), false), (Solvania.Renvevel.PlottingServices.PlotType)type);
         PlotReactorManager manager = new PlotReactorManager();
         manager.raise_BeginPlot(manager, args);
     }
@@ -351,8 +350,7 @@ internal partial class Module1
         // or file name arrives as "" rather than null.
         var documentName = new string(pDocname);
         var fileName = new string(pFilename);
-        var plotInfoPtr = new IntPtr((void*)plotInfo);
-        args = new BeginDocumentEventArgs(new PlotInfo(plotInfoPtr, false), documentName, nCopies, bPlotToFile, fileName);
+        args = new BeginDocumentEventArgs(new PlotInfo(new IntPtr(plotInfo), false), documentName, nCopies, bPlotToFile, fileName);
         PlotReactorManager manager = new PlotReactorManager();
         manager.raise_BeginDocument(manager, args);
     }
@@ -360,10 +358,8 @@ internal partial class Module1
     internal static unsafe void RaiseBeginPage(CPlotReactor* pThis, GcPlPlotPageInfo* pageInfo, GcPlPlotInfo* plotInfo, [MarshalAs(UnmanagedType.U1)] bool bLastPage)
     {
         BeginPageEventArgs args;
-        var pInfo = new IntPtr((void*)plotInfo);
-        PlotInfo plotInfo2 = new PlotInfo(pInfo, false);
-        var pageInfoPtr = new IntPtr((void*)pageInfo);
-        args = new BeginPageEventArgs(new PlotPageInfo(pageInfoPtr, false), plotInfo2, bLastPage);
+        PlotInfo plotInfo2 = new PlotInfo(new IntPtr(plotInfo), false);
+        args = new BeginPageEventArgs(new PlotPageInfo(new IntPtr(pageInfo), false), plotInfo2, bLastPage);
         PlotReactorManager manager = new PlotReactorManager();
         manager.raise_BeginPage(manager, args);
     }

@@ -25,8 +25,7 @@ internal partial class Module1
 	{
 		// A handle slot holds one pointer-sized GCHandle value. It is converted back to the
 		// GCHandle to reach the managed object it keeps alive.
-		IntPtr value = new IntPtr((void*)(*(long*)handle));
-		GCHandle gcHandle = (GCHandle)value;
+		GCHandle gcHandle = (GCHandle)new IntPtr((void*)(*(long*)handle));
 		// The cast throws InvalidCastException if the handle targets another type, and yields null
 		// if the handle was allocated with a null target.
 		return (DocumentCollection)gcHandle.Target;
@@ -35,8 +34,7 @@ internal partial class Module1
 	[SecuritySafeCritical]
 	internal unsafe static Document DocumentFromHandle(DocumentHandle* handle)
 	{
-		IntPtr value = new IntPtr((void*)(*(long*)handle));
-		GCHandle gcHandle = (GCHandle)value;
+		GCHandle gcHandle = (GCHandle)new IntPtr((void*)(*(long*)handle));
 		return (Document)gcHandle.Target;
 	}
 
@@ -66,7 +64,7 @@ internal partial class Module1
 
 	internal unsafe static GcEditorReactor* ReadHandleValue(ObjectRefHandle* handle)
 	{
-		return (GcEditorReactor*)(void*)(*(long*)handle);
+		return (GcEditorReactor*)(*(long*)handle);
 	}
 
 	[SpecialName]
@@ -209,8 +207,7 @@ internal partial class Module1
 	[SecuritySafeCritical]
 	internal unsafe static RecentDocument RecentDocumentFromHandle(RecentDocumentHandle* handle)
 	{
-		IntPtr value = new IntPtr((void*)(*(long*)handle));
-		GCHandle gcHandle = (GCHandle)value;
+		GCHandle gcHandle = (GCHandle)new IntPtr((void*)(*(long*)handle));
 		return (RecentDocument)gcHandle.Target;
 	}
 
@@ -218,8 +215,7 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	internal unsafe static void FreeRecentDocumentHandle(RecentDocumentHandle* handle)
 	{
-		IntPtr value = new IntPtr((void*)(*(long*)handle));
-		GCHandle gcHandle = (GCHandle)value;
+		GCHandle gcHandle = (GCHandle)new IntPtr((void*)(*(long*)handle));
 		// Freeing releases the managed object to the collector. The slot is zeroed afterwards so a
 		// later read does not reuse a freed handle value.
 		gcHandle.Free();
@@ -673,7 +669,7 @@ internal partial class Module1
 		// previous value.
 		long result = *(long*)_Val;
 		*(long*)_Val = *(long*)_New_val;
-		return (ListNode*)(void*)result;
+		return (ListNode*)result;
 	}
 
 	internal unsafe static void AssignNodePointerFrom(ListNode** _Obj, ListNode** source)
@@ -715,8 +711,7 @@ internal partial class Module1
 	[SpecialName]
 	internal unsafe static RecentDocumentHandle* CopyRecentDocumentHandle(RecentDocumentHandle* target, RecentDocumentHandle* source)
 	{
-		IntPtr value = new IntPtr((void*)(*(long*)source));
-		GCHandle gcHandle = (GCHandle)value;
+		GCHandle gcHandle = (GCHandle)new IntPtr((void*)(*(long*)source));
 		// A copy allocates its own GCHandle to the same target instead of sharing the handle
 		// value. Each copy must therefore be freed on its own.
 		IntPtr newHandle = (IntPtr)GCHandle.Alloc(gcHandle.Target);
@@ -736,7 +731,7 @@ internal partial class Module1
 
 	internal static long MaxLongValue()
 	{
-		return 9223372036854775807L;
+		return long.MaxValue;
 	}
 
 	internal unsafe static ulong* SmallerULongRef(ulong* _Left, ulong* _Right)
@@ -744,7 +739,7 @@ internal partial class Module1
 		ulong* result;
 		// Returns _Left whenever _Right is at least _Left, so it yields the smaller value and the
 		// left one on a tie.
-		if ((ulong)(*(long*)_Right) >= (ulong)(*(long*)_Left))
+		if (*_Right >= *_Left)
 		{
 			result = _Left;
 		}
@@ -759,7 +754,7 @@ internal partial class Module1
 	{
 		ulong* result;
 		// Returns _Right only when _Left is strictly smaller; on a tie _Left is kept.
-		if ((ulong)(*(long*)_Left) < (ulong)(*(long*)_Right))
+		if (*_Left < *_Right)
 		{
 			result = _Right;
 		}
@@ -835,8 +830,7 @@ internal partial class Module1
 	[SecuritySafeCritical]
 	internal unsafe static RecentDocumentCollection RecentDocumentCollectionFromHandle(RecentDocumentCollectionHandle* handle)
 	{
-		IntPtr value = new IntPtr((void*)(*(long*)handle));
-		GCHandle gcHandle = (GCHandle)value;
+		GCHandle gcHandle = (GCHandle)new IntPtr((void*)(*(long*)handle));
 		return (RecentDocumentCollection)gcHandle.Target;
 	}
 
@@ -844,8 +838,7 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	internal unsafe static RecentDocumentCollectionHandle* SetRecentDocumentCollectionHandle(RecentDocumentCollectionHandle* handle, RecentDocumentCollection collection)
 	{
-		IntPtr value = new IntPtr((void*)(*(long*)handle));
-		GCHandle gcHandle = (GCHandle)value;
+		GCHandle gcHandle = (GCHandle)new IntPtr((void*)(*(long*)handle));
 		// Retargets the existing handle in place, so the handle value stored in the slot stays the
 		// same.
 		gcHandle.Target = collection;
@@ -856,8 +849,7 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	internal unsafe static void FreeRecentDocumentCollectionHandle(RecentDocumentCollectionHandle* handle)
 	{
-		IntPtr value = new IntPtr((void*)(*(long*)handle));
-		GCHandle gcHandle = (GCHandle)value;
+		GCHandle gcHandle = (GCHandle)new IntPtr((void*)(*(long*)handle));
 		gcHandle.Free();
 		*(long*)handle = 0L;
 	}
@@ -925,8 +917,7 @@ internal partial class Module1
 		// Only the target of target's existing handle is replaced. No handle is allocated or
 		// freed, so target must already hold a live handle.
 		UserConfigurationManager manager = UserConfigurationManagerFromHandle(source);
-		IntPtr value = new IntPtr((void*)(*(long*)target));
-		GCHandle gcHandle = (GCHandle)value;
+		GCHandle gcHandle = (GCHandle)new IntPtr((void*)(*(long*)target));
 		gcHandle.Target = manager;
 		return target;
 	}
@@ -935,8 +926,7 @@ internal partial class Module1
 	[SecurityCritical]
 	internal unsafe static void FreeUserConfigHandle(UserConfigHandle* handle)
 	{
-		IntPtr value = new IntPtr((void*)(*(long*)handle));
-		GCHandle gcHandle = (GCHandle)value;
+		GCHandle gcHandle = (GCHandle)new IntPtr((void*)(*(long*)handle));
 		gcHandle.Free();
 		*(long*)handle = 0L;
 	}
@@ -944,8 +934,7 @@ internal partial class Module1
 	[SpecialName]
 	internal unsafe static UserConfigHandle* CopyUserConfigHandle(UserConfigHandle* target, UserConfigHandle* source)
 	{
-		IntPtr value = new IntPtr((void*)(*(long*)source));
-		GCHandle gcHandle = (GCHandle)value;
+		GCHandle gcHandle = (GCHandle)new IntPtr((void*)(*(long*)source));
 		IntPtr newHandle = (IntPtr)GCHandle.Alloc(gcHandle.Target);
 		*(long*)target = (long)newHandle.ToPointer();
 		return target;
@@ -961,8 +950,7 @@ internal partial class Module1
 	[SecuritySafeCritical]
 	internal unsafe static UserConfigurationManager UserConfigurationManagerFromHandle(UserConfigHandle* handle)
 	{
-		IntPtr value = new IntPtr((void*)(*(long*)handle));
-		GCHandle gcHandle = (GCHandle)value;
+		GCHandle gcHandle = (GCHandle)new IntPtr((void*)(*(long*)handle));
 		return (UserConfigurationManager)gcHandle.Target;
 	}
 
@@ -1037,8 +1025,7 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	internal unsafe static void FreePointMonitorHandle(PointMonitorHandle* handle)
 	{
-		IntPtr value = new IntPtr((void*)(*(long*)handle));
-		GCHandle gcHandle = (GCHandle)value;
+		GCHandle gcHandle = (GCHandle)new IntPtr((void*)(*(long*)handle));
 		gcHandle.Free();
 		*(long*)handle = 0L;
 	}
@@ -1056,8 +1043,7 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	internal unsafe static void FreePointFilterHandle(PointFilterHandle* handle)
 	{
-		IntPtr value = new IntPtr((void*)(*(long*)handle));
-		GCHandle gcHandle = (GCHandle)value;
+		GCHandle gcHandle = (GCHandle)new IntPtr((void*)(*(long*)handle));
 		gcHandle.Free();
 		*(long*)handle = 0L;
 	}
@@ -1075,8 +1061,7 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	internal unsafe static EditorHandle* SetEditorHandle(EditorHandle* handle, Editor editor)
 	{
-		IntPtr value = new IntPtr((void*)(*(long*)handle));
-		GCHandle gcHandle = (GCHandle)value;
+		GCHandle gcHandle = (GCHandle)new IntPtr((void*)(*(long*)handle));
 		gcHandle.Target = editor;
 		return handle;
 	}
@@ -1085,8 +1070,7 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	internal unsafe static void FreeEditorHandle(EditorHandle* handle)
 	{
-		IntPtr value = new IntPtr((void*)(*(long*)handle));
-		GCHandle gcHandle = (GCHandle)value;
+		GCHandle gcHandle = (GCHandle)new IntPtr((void*)(*(long*)handle));
 		gcHandle.Free();
 		*(long*)handle = 0L;
 	}

@@ -56,11 +56,10 @@ namespace msclr.interop
     public unsafe UnicodeStringContext(char** _to_object, string _from_object)
     {
       // A null string yields IntPtr.Zero, so the caller then receives a null pointer.
-      IntPtr ip = System.Runtime.InteropServices.Marshal.StringToHGlobalUni(_from_object);
       // The caller's pointer aliases this buffer and stays valid only until this context is
       // disposed.
-      _ip = ip;
-      *_to_object = (char*)(void*)_ip;
+      _ip = System.Runtime.InteropServices.Marshal.StringToHGlobalUni(_from_object);
+      *_to_object = (char*)_ip;
       GC.KeepAlive(this);
     }
 
