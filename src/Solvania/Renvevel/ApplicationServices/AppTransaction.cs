@@ -34,10 +34,9 @@ namespace Solvania.Renvevel.ApplicationServices
         /// </summary>
         internal unsafe GcTransactionManager* GetImpObj()
         {
-            IntPtr intPtr = UnmanagedObject;
             unsafe
             {
-                void* v = intPtr.ToPointer();
+                void* v = UnmanagedObject.ToPointer();
                 GC.KeepAlive( this );
                 return (GcTransactionManager*)v;
             }

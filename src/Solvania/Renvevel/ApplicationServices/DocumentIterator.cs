@@ -16,7 +16,7 @@ namespace Solvania.Renvevel.ApplicationServices
       ReleaseIterator();
     }
 
-    Object IEnumerator.Current => (Object) this.Current;
+    Object IEnumerator.Current => this.Current;
 
     /// <summary>
     /// Both branches end in ReleaseIterator, so the native iterator is released whether disposing
@@ -37,9 +37,9 @@ namespace Solvania.Renvevel.ApplicationServices
     public void Dispose()
     {
       Dispose(true);
-      GC.SuppressFinalize((object) this);
+      GC.SuppressFinalize(this);
       // Keeps this object reachable until Dispose has fully run.
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
     }
   }
 }

@@ -34,8 +34,7 @@ namespace Solvania.Renvevel.ApplicationServices
             {
                 do
                 {
-                    GcMgdCmdRun wrapper_impl = (GcMgdCmdRun)enumerator.Current;
-                    wrapper_impl.Dispose();
+                    ((GcMgdCmdRun)enumerator.Current).Dispose();
                 } while (enumerator.MoveNext());
             }
 
@@ -52,7 +51,7 @@ namespace Solvania.Renvevel.ApplicationServices
         {
             // The base class passes no instance object. GcMgdPerDocCmdClass overrides this to
             // supply one per document.
-            InvokeWorkerWithException(mi, (object)null, bLispFunction);
+            InvokeWorkerWithException(mi, null, bLispFunction);
         }
 
         // For every object in the m_CmdArray, we invoke 'DefunLispFun()'.
@@ -66,8 +65,7 @@ namespace Solvania.Renvevel.ApplicationServices
             {
                 do
                 {
-                    GcMgdCmdRun wrapper_impl = (GcMgdCmdRun)enumerator.Current;
-                    wrapper_impl.DefunLispFun();
+                    ((GcMgdCmdRun)enumerator.Current).DefunLispFun();
                 } while (enumerator.MoveNext());
             }
         } // ReDefunLisp()
@@ -82,8 +80,7 @@ namespace Solvania.Renvevel.ApplicationServices
             {
                 do
                 {
-                    GcMgdCmdRun wrapper_impl = (GcMgdCmdRun)enumerator.Current;
-                    wrapper_impl.UnDefunLispFun();
+                    ((GcMgdCmdRun)enumerator.Current).UnDefunLispFun();
                 } while (enumerator.MoveNext());
             }
         } // UnDefunLisp()

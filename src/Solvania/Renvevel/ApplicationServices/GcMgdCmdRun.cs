@@ -64,9 +64,7 @@ namespace Solvania.Renvevel.ApplicationServices
 
             // Bit 11 of flag (0x800) selects LISP. For example, flag 0x801 gives true and 0x7FF
             // gives false.
-            int uiLispFlag = (flag >> 11) & 1;
-
-            m_bLisp = (uiLispFlag != 0);
+            m_bLisp = ((flag >> 11) & 1) != 0;
             // Non-LISP commands store the current code without consuming it. Creating a command,
             // then a LISP function, then another LISP function yields codes 0, 0, 1.
             m_funcode = msFunCode;

@@ -41,8 +41,7 @@ namespace Solvania.Renvevel.ApplicationServices
     /// </summary>
     internal unsafe GcApLongTransactionManager* GetImpObj()
     {
-      System.IntPtr ptr = UnmanagedObject;
-      void* ret = ptr.ToPointer();
+      void* ret = UnmanagedObject.ToPointer();
       GC.KeepAlive(this);
       return (GcApLongTransactionManager*)ret;
     }

@@ -31,8 +31,7 @@ namespace Solvania.Renvevel.ApplicationServices
 
         private unsafe GcApRecentDocumentIterator* GetImpObj()
         {
-            var unmanagedPtr = this.UnmanagedObject;
-            var voidPtr = unmanagedPtr.ToPointer();
+            var voidPtr = this.UnmanagedObject.ToPointer();
             // Keeps the wrapper reachable until its pointer has been read, so it cannot be
             // collected in between.
             GC.KeepAlive(this);

@@ -116,8 +116,7 @@ public sealed partial class UserConfigurationManager : MarshalByRefObject
 			// Delegate.Remove returns null once the last matching handler is gone. Removing a
 			// handler that was never added leaves the chain unchanged and calls Release only if
 			// the chain was already null.
-			ProfileEventHandler tmp = (ProfileEventHandler)Delegate.Remove(m_pProfileSavedEvent, value);
-			m_pProfileSavedEvent = tmp;
+			m_pProfileSavedEvent = (ProfileEventHandler)Delegate.Remove(m_pProfileSavedEvent, value);
 			if( m_pProfileSavedEvent == null )
 				reactorRelease(2);
 		}
@@ -129,8 +128,7 @@ public sealed partial class UserConfigurationManager : MarshalByRefObject
 			reactorAddRef(4);
 		}
 		remove {
-			ProfileEventHandler tmp = (ProfileEventHandler)Delegate.Remove(m_pProfileSavingEvent, value);
-			m_pProfileSavingEvent = tmp;
+			m_pProfileSavingEvent = (ProfileEventHandler)Delegate.Remove(m_pProfileSavingEvent, value);
 			if( m_pProfileSavingEvent == null )
 				reactorRelease(4);
 		}
@@ -142,8 +140,7 @@ public sealed partial class UserConfigurationManager : MarshalByRefObject
 			reactorAddRef(8);
 		}
 		remove {
-			ProfileEventHandler tmp = (ProfileEventHandler)Delegate.Remove(m_pProfileResetEvent, value);
-			m_pProfileResetEvent = tmp;
+			m_pProfileResetEvent = (ProfileEventHandler)Delegate.Remove(m_pProfileResetEvent, value);
 			if( m_pProfileResetEvent == null )
 				reactorRelease(8);
 		}
@@ -155,8 +152,7 @@ public sealed partial class UserConfigurationManager : MarshalByRefObject
 			reactorAddRef(16);
 		}
 		remove {
-			ProfileEventHandler tmp = (ProfileEventHandler)Delegate.Remove(m_pProfileResettingEvent, value);
-			m_pProfileResettingEvent = tmp;
+			m_pProfileResettingEvent = (ProfileEventHandler)Delegate.Remove(m_pProfileResettingEvent, value);
 			if( m_pProfileResettingEvent == null )
 				reactorRelease(16);
 		}
@@ -168,8 +164,7 @@ public sealed partial class UserConfigurationManager : MarshalByRefObject
 			reactorAddRef(32);
 		}
 		remove {
-			ProfileEventHandler tmp = (ProfileEventHandler)Delegate.Remove(m_pCurrentProfileSavedEvent, value);
-			m_pCurrentProfileSavedEvent = tmp;
+			m_pCurrentProfileSavedEvent = (ProfileEventHandler)Delegate.Remove(m_pCurrentProfileSavedEvent, value);
 			if( m_pCurrentProfileSavedEvent == null )
 				reactorRelease(32);
 		}
@@ -181,8 +176,7 @@ public sealed partial class UserConfigurationManager : MarshalByRefObject
 			reactorAddRef(64);
 		}
 		remove {
-			ProfileEventHandler tmp = (ProfileEventHandler)Delegate.Remove(m_pCurrentProfileSavingEvent, value);
-			m_pCurrentProfileSavingEvent = tmp;
+			m_pCurrentProfileSavingEvent = (ProfileEventHandler)Delegate.Remove(m_pCurrentProfileSavingEvent, value);
 			if( m_pCurrentProfileSavingEvent == null )
 				reactorRelease(64);
 		}
@@ -194,8 +188,7 @@ public sealed partial class UserConfigurationManager : MarshalByRefObject
 			reactorAddRef(128);
 		}
 		remove {
-			ProfileEventHandler tmp = (ProfileEventHandler)Delegate.Remove(m_pCurrentProfileResetEvent, value);
-			m_pCurrentProfileResetEvent = tmp;
+			m_pCurrentProfileResetEvent = (ProfileEventHandler)Delegate.Remove(m_pCurrentProfileResetEvent, value);
 			if( m_pCurrentProfileResetEvent == null )
 				reactorRelease(128);
 		}
@@ -207,8 +200,7 @@ public sealed partial class UserConfigurationManager : MarshalByRefObject
 			reactorAddRef(256);
 		}
 		remove {
-			ProfileEventHandler tmp = (ProfileEventHandler)Delegate.Remove(m_pCurrentProfileResettingEvent, value);
-			m_pCurrentProfileResettingEvent = tmp;
+			m_pCurrentProfileResettingEvent = (ProfileEventHandler)Delegate.Remove(m_pCurrentProfileResettingEvent, value);
 			if( m_pCurrentProfileResettingEvent == null )
 				reactorRelease(256);
 		}
@@ -220,8 +212,7 @@ public sealed partial class UserConfigurationManager : MarshalByRefObject
 			reactorAddRef(512);
 		}
 		remove {
-			ProfileEventHandler tmp = (ProfileEventHandler)Delegate.Remove(m_pCurrentProfileChangedEvent, value);
-			m_pCurrentProfileChangedEvent = tmp;
+			m_pCurrentProfileChangedEvent = (ProfileEventHandler)Delegate.Remove(m_pCurrentProfileChangedEvent, value);
 			if( m_pCurrentProfileChangedEvent == null )
 				reactorRelease(512);
 		}
@@ -233,8 +224,7 @@ public sealed partial class UserConfigurationManager : MarshalByRefObject
 			reactorAddRef(1024);
 		}
 		remove {
-			ProfileEventHandler tmp = (ProfileEventHandler)Delegate.Remove(m_pCurrentProfileChangingEvent, value);
-			m_pCurrentProfileChangingEvent = tmp;
+			m_pCurrentProfileChangingEvent = (ProfileEventHandler)Delegate.Remove(m_pCurrentProfileChangingEvent, value);
 			if( m_pCurrentProfileChangingEvent == null )
 				reactorRelease(1024);
 		}

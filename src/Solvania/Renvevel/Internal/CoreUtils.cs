@@ -28,8 +28,7 @@ namespace Solvania.Renvevel.Internal
         /// <returns>True if <paramref name="file1"/> and <paramref name="file2"/> are the same file, false otherwise. </returns>
         public static bool AreFilesSame(string file1, string file2)
         {
-            // The summary describes the intended behaviour. Right now every call throws, for any
-            // input including null.
+            // Not implemented: every call throws, for any input including null.
             throw new Solvania.Renvevel.Runtime.Exception(ErrorStatus.NotImplementedYet);
         }
 

@@ -28,8 +28,8 @@ namespace Solvania.Renvevel.Internal
         /// <param name="defId">DefinedTable entry(LayerTableRecord or BlockTableRecord) </param>
         public static void markForDelayXRefRelativePathResolve(ObjectId defId)
         {
-            // The precondition comes from the summary: the XREF must be fully loaded, and defId
-            // must be a layer or block record. Nothing here checks either.
+            // Nothing here checks that the XREF is fully loaded or that defId is a layer or block
+            // record.
             throw new Solvania.Renvevel.Runtime.Exception(ErrorStatus.NotImplementedYet);
         }
 

@@ -62,8 +62,7 @@ public partial class Window : DisposableWrapper, IWin32Window
     /// </summary>
     internal virtual unsafe CWnd* GetWnd()
     {
-        IntPtr wndPtr = GetWndPtr();
-        return (CWnd*)wndPtr.ToPointer();
+        return (CWnd*)GetWndPtr().ToPointer();
     }
 
     protected Window(IntPtr ptr, [MarshalAs(UnmanagedType.U1)] bool autoDelete)
@@ -125,8 +124,7 @@ public partial class Window : DisposableWrapper, IWin32Window
     {
         get
         {
-            IntPtr unitPtr = new IntPtr(GetWnd());
-            return unitPtr;
+            return new IntPtr(GetWnd());
         }
     }
 
@@ -180,7 +178,7 @@ public partial class Window : DisposableWrapper, IWin32Window
             System.Windows.Vector scale = GetDeviceIndependentScale(IntPtr.Zero);
             // The width and height are cut to whole units before scaling. For example, 100.7 at
             // scale 1.5 becomes 100 × 1.5 = 150 pixels, not 151.
-            SetWindowPos(GetWnd(), null, 0, 0, (int)(scale.X * (double)((int)value.Width)), (int)(scale.Y * (double)((int)value.Height)), 22u);
+            SetWindowPos(GetWnd(), null, 0, 0, (int)(scale.X * (int)value.Width), (int)(scale.Y * (int)value.Height), 22u);
         }
     }
 
@@ -194,7 +192,7 @@ public partial class Window : DisposableWrapper, IWin32Window
             System.Windows.Vector scale = GetDeviceIndependentScale(IntPtr.Zero);
             // The coordinates are cut to whole units before scaling, the same as in
             // DeviceIndependentSize. At scale 1.25, X = 10.9 becomes 12.
-            SetWindowPos(GetWnd(), null, (int)(scale.X * (double)((int)value.X)), (int)(scale.Y * (double)((int)value.Y)), 0, 0, 21u);
+            SetWindowPos(GetWnd(), null, (int)(scale.X * (int)value.X), (int)(scale.Y * (int)value.Y), 0, 0, 21u);
         }
     }
 
@@ -205,11 +203,9 @@ public partial class Window : DisposableWrapper, IWin32Window
     {
         set
         {
-            CWnd* wnd = GetWnd();
             // Any true value shows the window and false hides it. No other show mode can be picked
             // here.
-            int cmdShow = (value ? 5 : 0);
-            ShowWindow(wnd, cmdShow);
+            ShowWindow(GetWnd(), value ? 5 : 0);
         }
     }
 

@@ -15,9 +15,8 @@ namespace Solvania.Renvevel.Windows
 
     internal unsafe override CWnd* GetWnd()
     {
-      System.IntPtr ptr = UnmanagedObject;
       // Looks up the window object from the stored handle on every call instead of caching it.
-      CWnd* ret = Module1.GetWindowFromHandle((HWND__*)ptr.ToPointer());
+      CWnd* ret = Module1.GetWindowFromHandle((HWND__*)UnmanagedObject.ToPointer());
       GC.KeepAlive(this);
       return ret;
     }

@@ -88,8 +88,7 @@ namespace Solvania.Renvevel.ApplicationServices.Core
                 return 0;
             }
             // The managed MSG has the native message's layout, so it is read straight from it.
-            var message = (System.Windows.Interop.MSG)System.Runtime.InteropServices.Marshal.PtrToStructure((IntPtr)msg, typeof(System.Windows.Interop.MSG));
-            var args = new PreTranslateMessageEventArgs(message);
+            var args = new PreTranslateMessageEventArgs((System.Windows.Interop.MSG)System.Runtime.InteropServices.Marshal.PtrToStructure((IntPtr)msg, typeof(System.Windows.Interop.MSG)));
             m_pPreTranslateMessageEvent(null, args);
             return args.Handled ? 1 : 0;
         }

@@ -68,7 +68,7 @@ namespace Solvania.Renvevel.ApplicationServices.Core
         private static CreateContextMenuHandler? m_pCreateContextMenu;
 
         /// <summary>
-        /// Runs before the first use of any static member. Nothing shown reassigns these three
+        /// Runs before the first use of any static member. Nothing reassigns these three
         /// fields, so DocumentManager, UserConfigurationManager and Publisher always return the
         /// objects created here.
         /// </summary>
@@ -168,12 +168,10 @@ namespace Solvania.Renvevel.ApplicationServices.Core
         {
             if ( owner.ToPointer() == null )
             {
-                IntPtr appHwnd = GcCore.Interop.GcEdOsInterop.gdsw_gcadMainWnd();
-                owner = appHwnd;
+                owner = GcCore.Interop.GcEdOsInterop.gdsw_gcadMainWnd();
                 if ( WindowsAPI.NativeMethods.IsWindowEnabled( owner.ToPointer() ) == 0 )
                 {
-                    IntPtr activePopup = WindowsAPI.NativeMethods.GetLastActivePopup( owner.ToPointer() );
-                    return activePopup;
+                    return WindowsAPI.NativeMethods.GetLastActivePopup( owner.ToPointer() );
                 }
             }
             return owner;
@@ -445,11 +443,9 @@ namespace Solvania.Renvevel.ApplicationServices.Core
         {
             // Divides by the same factor with no rounding. With 1.5, (15, 4) gives (10, 2.67), so
             // a round trip from (10.5, 3) does not return the input.
-            System.Windows.Point resPt;            
             System.Windows.Vector sf = Solvania.Renvevel.Windows.Window.GetDeviceIndependentScale(IntPtr.Zero);
 
-            resPt = new System.Windows.Point(((double)pt.x)/ sf.X, ((double)pt.y) / sf.Y);
-            return resPt;
+            return new System.Windows.Point(pt.x / sf.X, pt.y / sf.Y);
         }
 
         /// <summary>
@@ -545,8 +541,7 @@ namespace Solvania.Renvevel.ApplicationServices.Core
             // zero. When persisting, this call is skipped.
             if (!persistSizeAndPosition)
             {
-                IntPtr hwnd = windowInteropHelper.Handle;
-                WindowsAPI.NativeMethods.uiDisplayEnsureVisible(hwnd.ToPointer(), 0, 0);
+                WindowsAPI.NativeMethods.uiDisplayEnsureVisible(windowInteropHelper.Handle.ToPointer(), 0, 0);
             }
         }
 
