@@ -122,8 +122,7 @@ internal class SelectedObjectEnumerator : IEnumerator
       // InvalidOperationException, as IEnumerator requires.
       if ((m_i >= 0) && (m_i < m_col.Count))
       {
-        // The element must be a SelectedObject, or the cast throws.
-        SelectedObject current = (SelectedObject)m_col[m_i];
+        SelectedObject current = m_col[m_i];
         GC.KeepAlive(this);
         return current;
       }

@@ -46,7 +46,7 @@ namespace Solvania.Renvevel.EditorInput
         }
 
         /// <summary>
-        /// Native interaction object. It is never assigned in this file.
+        /// Native interaction object; set by the internal constructor and cleared by DisposeInternal.
         /// </summary>
         private unsafe GcMgUserInteraction* m_pMgUI = null;
     }

@@ -48,8 +48,7 @@ namespace Solvania.Renvevel.EditorInput
 		/// </summary>
 		public static PromptStatus translateReturnCode(int input)
 		{
-			PromptStatus stat = EditorUtilities.translateGrxPromptStatus((Gcad.PromptStatus)input);
-			return stat;
+			return EditorUtilities.translateGrxPromptStatus((Gcad.PromptStatus)input);
 		}
 
 		/// <summary>
@@ -81,8 +80,7 @@ namespace Solvania.Renvevel.EditorInput
 
 		public static unsafe resbuf* TypedValuesToGdsResbuf(TypedValue[] arr)
 		{
-			IntPtr pb = Marshaler.TypedValuesToResbuf(arr);
-			return (resbuf*)pb.ToPointer();
+			return (resbuf*)Marshaler.TypedValuesToResbuf(arr).ToPointer();
 		}
 	}
 

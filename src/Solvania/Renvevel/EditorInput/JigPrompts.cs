@@ -73,8 +73,7 @@ public sealed partial class JigPrompts
     {
         // The overloads that take strings build fresh options each time. Settings from earlier
         // calls are not kept.
-        JigPromptPointOptions options = new(messageAndKeywords, globalKeywords);
-        return AcquirePoint(options);
+        return AcquirePoint(new JigPromptPointOptions(messageAndKeywords, globalKeywords));
     }
     /// <summary>
     /// Acquires the point.
@@ -83,8 +82,7 @@ public sealed partial class JigPrompts
     /// <returns>PromptPointResult.</returns>
     public PromptPointResult AcquirePoint(string message)
     {
-        JigPromptPointOptions options = new(message);
-        return AcquirePoint(options);
+        return AcquirePoint(new JigPromptPointOptions(message));
     }
     /// <summary>
     /// Acquires the point.
@@ -93,8 +91,7 @@ public sealed partial class JigPrompts
     public PromptPointResult AcquirePoint()
     {
         // These options use an empty message.
-        JigPromptPointOptions options = new JigPromptPointOptions();
-        return AcquirePoint(options);
+        return AcquirePoint(new JigPromptPointOptions());
     }
     /// <summary>
     /// Acquires the string.
@@ -104,8 +101,7 @@ public sealed partial class JigPrompts
     /// <returns>PromptResult.</returns>
     public PromptResult AcquireString(string messageAndKeywords, string globalKeywords)
     {
-        JigPromptStringOptions options = new(messageAndKeywords, globalKeywords);
-        return AcquireString(options);
+        return AcquireString(new JigPromptStringOptions(messageAndKeywords, globalKeywords));
     }
     /// <summary>
     /// Acquires the string.
@@ -114,8 +110,7 @@ public sealed partial class JigPrompts
     /// <returns>PromptResult.</returns>
     public PromptResult AcquireString(string message)
     {
-        JigPromptStringOptions options = new(message);
-        return AcquireString(options);
+        return AcquireString(new JigPromptStringOptions(message));
     }
     /// <summary>
     /// Acquires the string.
@@ -123,8 +118,7 @@ public sealed partial class JigPrompts
     /// <returns>PromptResult.</returns>
     public PromptResult AcquireString()
     {
-        JigPromptStringOptions options = new();
-        return AcquireString(options);
+        return AcquireString(new JigPromptStringOptions());
     }
     /// <summary>
     /// Acquires the angle.
@@ -134,8 +128,7 @@ public sealed partial class JigPrompts
     /// <returns>PromptDoubleResult.</returns>
     public PromptDoubleResult AcquireAngle(string messageAndKeywords, string globalKeywords)
     {
-        JigPromptAngleOptions options = new(messageAndKeywords, globalKeywords);
-        return AcquireAngle(options);
+        return AcquireAngle(new JigPromptAngleOptions(messageAndKeywords, globalKeywords));
     }
     /// <summary>
     /// Acquires the angle.
@@ -144,8 +137,7 @@ public sealed partial class JigPrompts
     /// <returns>PromptDoubleResult.</returns>
     public PromptDoubleResult AcquireAngle(string message)
     {
-        JigPromptAngleOptions options = new(message);
-        return AcquireAngle(options);
+        return AcquireAngle(new JigPromptAngleOptions(message));
     }
     /// <summary>
     /// Acquires the angle.
@@ -153,8 +145,7 @@ public sealed partial class JigPrompts
     /// <returns>PromptDoubleResult.</returns>
     public PromptDoubleResult AcquireAngle()
     {
-        JigPromptAngleOptions options = new();
-        return AcquireAngle(options);
+        return AcquireAngle(new JigPromptAngleOptions());
     }
     /// <summary>
     /// Gets the distance.
@@ -166,8 +157,7 @@ public sealed partial class JigPrompts
        string messageAndKeywords,
        string globalKeywords)
     {
-        JigPromptDistanceOptions options = new(messageAndKeywords, globalKeywords);
-        return AcquireDistance(options);
+        return AcquireDistance(new JigPromptDistanceOptions(messageAndKeywords, globalKeywords));
     }
     /// <summary>
     /// Gets the distance.
@@ -176,8 +166,7 @@ public sealed partial class JigPrompts
     /// <returns>PromptDoubleResult.</returns>
     public PromptDoubleResult AcquireDistance(string message)
     {
-        JigPromptDistanceOptions options = new(message);
-        return AcquireDistance(options);
+        return AcquireDistance(new JigPromptDistanceOptions(message));
     }
     /// <summary>
     /// Gets the distance.
@@ -185,7 +174,6 @@ public sealed partial class JigPrompts
     /// <returns>PromptDoubleResult.</returns>
     public PromptDoubleResult AcquireDistance()
     {
-        JigPromptDistanceOptions options = new();
-        return AcquireDistance(options);
+        return AcquireDistance(new JigPromptDistanceOptions());
     }
 }

@@ -69,17 +69,14 @@ namespace Solvania.Renvevel.EditorInput
 			get 
 			{
 				// Example: flags 0x03 have bit 1 set, so AllowZero is false.
-				int i = ((mnInitGet >> 1) & 0x1); 
-				bool bRetval = Convert.ToBoolean(i==0);
+				bool bRetval = Convert.ToBoolean(((mnInitGet >> 1) & 0x1)==0);
 
 				 GC.KeepAlive (this);
 				return bRetval;
 			}
 			set 
 			{
-				Int32 nFlag = Convert.ToInt32((!value));
-				
-				if (nFlag != 0)
+				if (Convert.ToInt32((!value)) != 0)
 					mnInitGet |= 1 << 1;
 				else
 					mnInitGet &= ~(1 << 1);
@@ -92,17 +89,14 @@ namespace Solvania.Renvevel.EditorInput
 		{
 			get 
 			{
-				int i = ((int)(mnInitGet & 0x1)); 
-				bool bRetval = Convert.ToBoolean(i==0);
+				bool bRetval = Convert.ToBoolean((mnInitGet & 0x1)==0);
 
 				 GC.KeepAlive (this);
 				return bRetval;
 			}
 			set 
 			{
-				Int32 nFlag = Convert.ToInt32((!value));
-				
-				if (nFlag != 0)
+				if (Convert.ToInt32((!value)) != 0)
 					mnInitGet |= 1;
 				else
 					mnInitGet &= ~(1);
@@ -115,17 +109,14 @@ namespace Solvania.Renvevel.EditorInput
 		{
 			get 
 			{
-				int i = ((mnInitGet >> 2) & 0x1); 
-				bool bRetval = Convert.ToBoolean(i==0);
+				bool bRetval = Convert.ToBoolean(((mnInitGet >> 2) & 0x1)==0);
 
 				 GC.KeepAlive (this);
 				return bRetval;
 			}
 			set 
 			{
-				Int32 nFlag = Convert.ToInt32((!value));
-				
-				if (nFlag != 0)
+				if (Convert.ToInt32((!value)) != 0)
 					mnInitGet |= 1 << 2;
 				else
 					mnInitGet &= ~(1 << 2);
@@ -138,17 +129,14 @@ namespace Solvania.Renvevel.EditorInput
 		{
 			get 
 			{
-				int i = ((mnInitGet >> 3) & 0x1); 
-				bool bRetval = Convert.ToBoolean(i==0);
+				bool bRetval = Convert.ToBoolean(((mnInitGet >> 3) & 0x1)==0);
 
 				 GC.KeepAlive (this);
 				return bRetval;
 			}
 			set 
 			{
-				Int32 nFlag = Convert.ToInt32((!value));
-				
-				if (nFlag != 0)
+				if (Convert.ToInt32((!value)) != 0)
 					mnInitGet |= 1 << 3;
 				else
 					mnInitGet &= ~(1 << 3);

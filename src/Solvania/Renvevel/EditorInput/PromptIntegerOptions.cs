@@ -23,8 +23,8 @@ namespace Solvania.Renvevel.EditorInput
         /// The limits start at the full Int32 range, so a prompt built without limits accepts every
         /// integer.
         /// </summary>
-        private int mnLowerLimit = -2147483648;
-        private int mnUpperLimit = 2147483647;
+        private int mnLowerLimit = int.MinValue;
+        private int mnUpperLimit = int.MaxValue;
         /// <summary>
         /// The default is read through the pointer at construction, so the pointer must be valid
         /// and non-null for the duration of this call.

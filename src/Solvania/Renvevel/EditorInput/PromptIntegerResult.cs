@@ -55,7 +55,7 @@ namespace Solvania.Renvevel.EditorInput
 
         public sealed override string ToString()
         {
-            return this.ToString((IFormatProvider) null);
+            return this.ToString(null);
         }
 
         public int Value

@@ -40,8 +40,7 @@ namespace Solvania.Renvevel.EditorInput
             {
                 num = 1;
             }
-            byte num2 = num;
-            this.mbUseNonInteractivePickPoint = num2 != 0;
+            this.mbUseNonInteractivePickPoint = num != 0;
         }
 
         /// <summary>

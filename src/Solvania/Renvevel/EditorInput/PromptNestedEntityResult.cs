@@ -60,15 +60,13 @@ namespace Solvania.Renvevel.EditorInput
         /// </summary>
         internal unsafe PromptNestedEntityResult(int retcode, string stringResult, long* name, double* pt, c.ng* xform, resbuf* containers) : base(retcode, stringResult, name, pt)
         {
-            Matrix3d matrixd = EditorUtilities.GdsMatrixToMgd(xform);
-            this.mMat = matrixd;
+            this.mMat = EditorUtilities.GdsMatrixToMgd(xform);
             this.InitContainers(containers);
         }
 
         internal unsafe PromptNestedEntityResult(Gcad.PromptStatus returnStatus, GcDbObjectId* entPicked, GcGePoint3d* pickPoint, GcGeMatrix3d* xform, resbuf* referenceStack, char* pKeyword) : base(returnStatus, entPicked, pickPoint, pKeyword)
         {
-            Matrix3d matrixd = EditorUtilities.GeMatrixToMgd(xform);
-            this.mMat = matrixd;
+            this.mMat = EditorUtilities.GeMatrixToMgd(xform);
             this.InitContainers(referenceStack);
         }
     }

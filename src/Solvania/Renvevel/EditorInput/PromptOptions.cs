@@ -201,8 +201,7 @@ namespace Solvania.Renvevel.EditorInput {
 		{
 			get
 			{ 
-				bool retVal = ((mDefaultValue != null));
-				return retVal;
+				return mDefaultValue != null;
 			}
 		}		
 		

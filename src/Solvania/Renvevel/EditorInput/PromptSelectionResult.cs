@@ -23,11 +23,9 @@ namespace Solvania.Renvevel.EditorInput
 
         public string ToString(System.IFormatProvider provider)
         {
-            SelectionSet name = mValue;
-            PromptStatus status = mStatus;
             // Produces text such as "(OK," followed by the set's text and ")". A null set gives an
             // empty second part.
-            System.String promptSelectionResult = string.Format("({0},{1})", status, name);
+            System.String promptSelectionResult = string.Format("({0},{1})", mStatus, mValue);
             System.GC.KeepAlive(this);
             return promptSelectionResult;
         }

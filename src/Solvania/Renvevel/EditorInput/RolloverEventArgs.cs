@@ -33,16 +33,11 @@ namespace Solvania.Renvevel.EditorInput
         {
             // Both paths are copied into managed objects at construction, so the args do not
             // depend on the native pointers afterwards.
-            DatabaseServices.FullSubentityPath objfp1;
-            DatabaseServices.FullSubentityPath objfp2;
-
-            objfp1 = Marshaler.CopyToManagedFullSubentityPath((System.IntPtr)subEntityPath);
-            mSubentPath = objfp1;
+            mSubentPath = Marshaler.CopyToManagedFullSubentityPath((System.IntPtr)subEntityPath);
 
             // Highlighted starts as the host's highlight path, and a handler may replace it to
             // change what gets highlighted.
-            objfp2 = Marshaler.CopyToManagedFullSubentityPath((System.IntPtr)highlightPath);
-            mHighlightPath = objfp2;
+            mHighlightPath = Marshaler.CopyToManagedFullSubentityPath((System.IntPtr)highlightPath);
             System.GC.KeepAlive(this);
         }
 

@@ -139,9 +139,8 @@ namespace Solvania.Renvevel.EditorInput
             get
             {
                 IntPtr ptr = new IntPtr(this.mGsMarker);
-                IntPtr zero = ptr;
                 GC.KeepAlive(this);
-                return zero;
+                return ptr;
             }
         }
 

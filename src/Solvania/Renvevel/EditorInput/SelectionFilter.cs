@@ -29,8 +29,7 @@ namespace Solvania.Renvevel.EditorInput
         /// </summary>
         internal unsafe SelectionFilter(resbuf* buf)
         {
-            IntPtr ptr = new IntPtr(buf);
-            this.mValue = gs.Runtime.Marshaler.ResbufToTypedValues(ptr);
+            this.mValue = gs.Runtime.Marshaler.ResbufToTypedValues(new IntPtr(buf));
         }
 
         /// <summary>

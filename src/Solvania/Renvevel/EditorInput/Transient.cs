@@ -19,7 +19,7 @@ namespace Solvania.Renvevel.EditorInput
             // The pointer is read before KeepAlive so that this wrapper, and the native object it
             // may own, cannot be collected while the address is still being fetched.
             void* ptr = base.UnmanagedObject.ToPointer();
-            GC.KeepAlive((object)this);
+            GC.KeepAlive(this);
             return (GcGiDrawable*)ptr;
         }
         /// <summary>
