@@ -94,8 +94,7 @@ namespace Solvania.Renvevel.GraphicsSystem
         /// </summary>
         internal unsafe GcGsModule* GetImpObj()
         {
-            IntPtr intPtr = base.UnmanagedObject;
-            void* value = intPtr.ToPointer();
+            void* value = base.UnmanagedObject.ToPointer();
             GC.KeepAlive(this);
             return (GcGsModule*)value;
         }

@@ -25,8 +25,7 @@ namespace Solvania.Renvevel.GraphicsSystem
         /// </summary>
         internal unsafe GcGsManager* GetImpObj()
         {
-            IntPtr intPtr = base.UnmanagedObject;
-            void* value = intPtr.ToPointer();
+            void* value = base.UnmanagedObject.ToPointer();
             GC.KeepAlive(this);
             return (GcGsManager*)value;
         }
@@ -88,9 +87,7 @@ namespace Solvania.Renvevel.GraphicsSystem
         {
             if (kernel != null)
             {
-                IntPtr intPtr = kernel.UnmanagedObject;
-                void* value = intPtr.ToPointer();
-                ReleaseGraphicsKernel((global::GcGsGraphicsKernel*)value);
+                ReleaseGraphicsKernel((global::GcGsGraphicsKernel*)kernel.UnmanagedObject.ToPointer());
             }
         }
 

@@ -30,8 +30,7 @@ namespace Solvania.Renvevel.GraphicsSystem
         /// </summary>
         internal unsafe GcRxModule* GetImpObj()
         {
-            IntPtr intPtr = base.UnmanagedObject;
-            void* value = intPtr.ToPointer();
+            void* value = base.UnmanagedObject.ToPointer();
             GC.KeepAlive(this);
             return (GcRxModule*)value;
         }

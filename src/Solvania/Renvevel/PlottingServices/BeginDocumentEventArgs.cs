@@ -37,11 +37,11 @@ namespace Solvania.Renvevel.PlottingServices
     /// </summary>
     private BeginDocumentEventArgs()
     {
-      this.m_pPlotInfo = (PlotInfo) null;
-      this.m_pDocName = (string) null;
+      this.m_pPlotInfo = null;
+      this.m_pDocName = null;
       this.m_nCopies = 0;
       this.m_bPlotToFile = false;
-      this.m_pFileName = (string) null;
+      this.m_pFileName = null;
     }
 
     public string FileName

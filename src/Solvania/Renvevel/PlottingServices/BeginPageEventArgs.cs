@@ -30,8 +30,8 @@ namespace Solvania.Renvevel.PlottingServices
     /// </summary>
     private BeginPageEventArgs()
     {
-      this.m_pPlotInfo = (PlotInfo) null;
-      this.m_pPlotPageInfo = (PlotPageInfo) null;
+      this.m_pPlotInfo = null;
+      this.m_pPlotPageInfo = null;
       this.m_bLastPage = false;
     }
 

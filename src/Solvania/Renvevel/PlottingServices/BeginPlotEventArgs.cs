@@ -22,7 +22,7 @@ namespace Solvania.Renvevel.PlottingServices
 
     private BeginPlotEventArgs()
     {
-      this.m_pProgress = (PlotProgress) null;
+      this.m_pProgress = null;
       // The default plot type is Plot, with no progress object.
       this.m_plotType = PlotType.Plot;
     }

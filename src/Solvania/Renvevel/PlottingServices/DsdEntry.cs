@@ -12,8 +12,7 @@ public sealed class DsdEntry : RXObject
     /// </summary>
     internal unsafe GcPlDSDEntry* GetImpObj()
     {
-        IntPtr unmanagedObject = base.UnmanagedObject;
-        return (GcPlDSDEntry*)(void*)unmanagedObject;
+        return (GcPlDSDEntry*)base.UnmanagedObject;
     }
 
     internal unsafe DsdEntry(IntPtr unmanagedPointer, [MarshalAs(UnmanagedType.U1)] bool autoDelete)

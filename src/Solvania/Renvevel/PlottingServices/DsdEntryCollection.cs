@@ -21,8 +21,7 @@ public sealed partial class DsdEntryCollection : DisposableWrapper, ICollection
     }
     public unsafe void Clear()
     {
-        GcPlDSDEntries* pDsdEntries = GetImpObj();
-        Module1.SetDsdEntryLength(pDsdEntries, 0);
+        Module1.SetDsdEntryLength(GetImpObj(), 0);
     }
     protected sealed override unsafe void DeleteUnmanagedObject()
     {
@@ -60,8 +59,7 @@ public sealed partial class DsdEntryCollection : DisposableWrapper, ICollection
 
     internal unsafe GcPlDSDEntries* GetImpObj()
     {
-        IntPtr unmanagedObject = base.UnmanagedObject;
-        return (GcPlDSDEntries*)(void*)unmanagedObject;
+        return (GcPlDSDEntries*)base.UnmanagedObject;
     }
     internal unsafe DsdEntryCollection(IntPtr unmanagedPointer, [MarshalAs(UnmanagedType.U1)] bool autoDelete)
                 : base(unmanagedPointer, autoDelete)

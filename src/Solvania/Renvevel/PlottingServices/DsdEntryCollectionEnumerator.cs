@@ -23,7 +23,7 @@ namespace Solvania.Renvevel.PlottingServices
       {
         throw new ArgumentNullException();
       }
-      this.m_col = (DsdEntryCollection)collection;
+      this.m_col = collection;
       // Starts at -1, so the first MoveNext moves to index 0. Reset returns to this state.
       this.m_i = -1;
     }
@@ -34,8 +34,7 @@ namespace Solvania.Renvevel.PlottingServices
       ++this.m_i;
       // Count is read on every step, so items added or removed during enumeration change where it
       // stops. Nothing detects this.
-      bool result = this.m_col.Count > this.m_i;
-      return result;
+      return this.m_col.Count > this.m_i;
     }
 
     // Declare the Reset method required by IEnumerator:

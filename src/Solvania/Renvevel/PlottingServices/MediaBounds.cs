@@ -29,7 +29,7 @@ namespace Solvania.Renvevel.PlottingServices
     {
       // A null format provider means the partial struct's ToString(IFormatProvider) overload
       // applies its default formatting.
-      return this.ToString((IFormatProvider) null);
+      return this.ToString(null);
     }
 
     public override bool Equals(object obj)

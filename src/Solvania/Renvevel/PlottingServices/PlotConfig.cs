@@ -14,7 +14,7 @@ namespace Solvania.Renvevel.PlottingServices
       // Fetch the pointer before KeepAlive, so the native object stays valid until the pointer is
       // returned.
       void* ptr = this.UnmanagedObject.ToPointer();
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
       return (GcPlPlotConfig*) ptr;
     }
 
@@ -27,7 +27,7 @@ namespace Solvania.Renvevel.PlottingServices
         // wrapper so the base class does not keep an empty handle.
         if (unmanagedPointer.ToPointer() == null)
           throw new ArgumentNullException();
-        GC.KeepAlive((object) this);
+        GC.KeepAlive(this);
         flag = true;
       }
       finally

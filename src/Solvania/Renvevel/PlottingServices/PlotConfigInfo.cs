@@ -12,7 +12,7 @@ namespace Solvania.Renvevel.PlottingServices
     internal unsafe GcPlPlotConfigInfo* GetImpObj()
     {
       void* ptr = this.UnmanagedObject.ToPointer();
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
       return (GcPlPlotConfigInfo*) ptr;
     }
 
@@ -27,7 +27,7 @@ namespace Solvania.Renvevel.PlottingServices
       {
         if (unmanagedPointer.ToPointer() == null)
           throw new ArgumentNullException();
-        GC.KeepAlive((object) this);
+        GC.KeepAlive(this);
         flag = true;
       }
       finally

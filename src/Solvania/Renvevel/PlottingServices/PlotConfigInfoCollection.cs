@@ -16,7 +16,7 @@ namespace Solvania.Renvevel.PlottingServices
     internal unsafe GcPlPlotConfigInfoArray* GetImpObj()
     {
       void* ptr = this.UnmanagedObject.ToPointer();
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
       return (GcPlPlotConfigInfoArray*) ptr;
     }
 
@@ -28,7 +28,7 @@ namespace Solvania.Renvevel.PlottingServices
         // Null is rejected, and the finally block disposes the half-built wrapper.
         if (unmanagedPointer.ToPointer() == null)
           throw new ArgumentNullException();
-        GC.KeepAlive((object) this);
+        GC.KeepAlive(this);
         flag = true;
       }
       finally
@@ -59,7 +59,7 @@ namespace Solvania.Renvevel.PlottingServices
 
     internal Object get_SyncRoot()
     {
-      return (Object) null;
+      return null;
     }
 
     

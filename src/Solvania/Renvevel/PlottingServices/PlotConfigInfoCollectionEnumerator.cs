@@ -22,7 +22,7 @@ namespace Solvania.Renvevel.PlottingServices
       {
         throw new ArgumentNullException();
       }
-      this.m_col = (PlotConfigInfoCollection)collection;
+      this.m_col = collection;
       // Starts at -1, so the first MoveNext selects item 0. With an empty collection it returns
       // false at once.
       this.m_i = -1;
@@ -34,8 +34,7 @@ namespace Solvania.Renvevel.PlottingServices
       ++this.m_i;
       // Count is re-read on every call, so changing the collection during enumeration changes the
       // stopping point.
-      bool result = (bool) (this.m_col.Count > this.m_i);
-      return result;
+      return this.m_col.Count > this.m_i;
     }
 
     // Declare the Reset method required by IEnumerator:

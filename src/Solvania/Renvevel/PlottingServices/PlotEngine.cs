@@ -10,14 +10,14 @@ namespace Solvania.Renvevel.PlottingServices
   public sealed partial class PlotEngine : DisposableWrapper
   {
     /// <summary>
-    /// Set to false in the constructor, presumably to track whether Destroy has already run.
+    /// True once Destroy has run, so the native engine is destroyed only once.
     /// </summary>
     private bool m_bDestroyed;
 
     internal unsafe GcPlPlotEngine* GetImpObj()
     {
       void* ptr = this.UnmanagedObject.ToPointer();
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
       return (GcPlPlotEngine*) ptr;
     }
 
@@ -32,7 +32,7 @@ namespace Solvania.Renvevel.PlottingServices
       {
         if (unmanagedPointer.ToPointer() == null)
           throw new ArgumentNullException();
-        GC.KeepAlive((object) this);
+        GC.KeepAlive(this);
         flag = true;
       }
       finally

@@ -12,7 +12,7 @@ namespace Solvania.Renvevel.PlottingServices
     internal unsafe GcPlPlotInfo* GetImpObj()
     {
       void* ptr = this.UnmanagedObject.ToPointer();
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
       return (GcPlPlotInfo*) ptr;
     }
 
@@ -25,7 +25,7 @@ namespace Solvania.Renvevel.PlottingServices
         // any exception escapes, the finally block disposes.
         if (unmanagedPointer.ToPointer() == null)
           throw new ArgumentNullException();
-        GC.KeepAlive((object) this);
+        GC.KeepAlive(this);
         flag = true;
       }
       finally

@@ -16,7 +16,7 @@ namespace Solvania.Renvevel.PlottingServices
     internal unsafe GcPlPlotPageInfo* GetImpObj()
     {
       void* ptr = this.UnmanagedObject.ToPointer();
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
       return (GcPlPlotPageInfo*) ptr;
     }
 
@@ -28,7 +28,7 @@ namespace Solvania.Renvevel.PlottingServices
         // Rejects a null native pointer, then disposes the wrapper so it is not left half-built.
         if (unmanagedPointer.ToPointer() == null)
           throw new ArgumentNullException();
-        GC.KeepAlive((object) this);
+        GC.KeepAlive(this);
         flag = true;
       }
       finally

@@ -12,7 +12,7 @@ namespace Solvania.Renvevel.PlottingServices
     internal unsafe GcPlPlotProgress* GetImpObj()
     {
       void* ptr = this.UnmanagedObject.ToPointer();
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
       return (GcPlPlotProgress*) ptr;
     }
 
@@ -25,7 +25,7 @@ namespace Solvania.Renvevel.PlottingServices
         // block.
         if (unmanagedPointer.ToPointer() == null)
           throw new ArgumentNullException();
-        GC.KeepAlive((object) this);
+        GC.KeepAlive(this);
         flag = true;
       }
       finally
@@ -39,8 +39,8 @@ namespace Solvania.Renvevel.PlottingServices
     {
       // The size 8 passed to delete must match the native allocation. It is called only when the
       // base class owns the object, through autoDelete.
-      Module1.delete((void*) this.GetImpObj(), 8);
-      GC.KeepAlive((object) this);
+      Module1.delete(this.GetImpObj(), 8);
+      GC.KeepAlive(this);
     }
   }
 }

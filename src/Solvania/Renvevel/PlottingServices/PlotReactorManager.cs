@@ -44,7 +44,7 @@ namespace Solvania.Renvevel.PlottingServices
           // The reactor is taken out of the native manager before its reference is released, so
           // the manager never holds a released pointer.
           GcPlPlotReactorMgr.gcplPlotReactorMgrPtr()->removeReactor((GcPlPlotReactor *) m_pPlotReactor);
-          Module1.gcrxRelease((GcRxObject *) m_pPlotReactor);
+          Module1.gcrxRelease(m_pPlotReactor);
         }
       }
       // Keeps this wrapper reachable until the native calls above have returned.
@@ -299,8 +299,7 @@ namespace Solvania.Renvevel.PlottingServices
       {
         // The native status value is cast straight to the managed enum, so the two numberings must
         // stay aligned.
-        PreviewEndPlotStatus __retVal = (PreviewEndPlotStatus)GetImpObj()->actualEndStatus;
-        return __retVal;
+        return (PreviewEndPlotStatus)GetImpObj()->actualEndStatus;
       }
     }
   }
