@@ -18,16 +18,16 @@ namespace Valrolio.Quavirel.ApplicationServices
         protected internal AppTransaction(IntPtr unmanagedPointer, bool autoDelete, TransactionManager mgr) : 
             base(unmanagedPointer, autoDelete)
         {
-            bool disposeAppTransaction = false;
+            bool succeeded = false;
             try
             {
                 m_mgr = mgr;
-                disposeAppTransaction = true;
+                succeeded = true;
             }
             finally
             {
                 // Dispose and let the original exception propagate
-                if (!disposeAppTransaction)
+                if (!succeeded)
                     base.Dispose(true);
             }
         }
@@ -62,8 +62,7 @@ namespace Valrolio.Quavirel.ApplicationServices
         /// </summary>
         unsafe internal GcTransactionManager* GetImpObj()
         {
-            IntPtr unmanaged = UnmanagedObject;
-            return (GcTransactionManager*)(unmanaged.ToPointer());
+            return (GcTransactionManager*)UnmanagedObject.ToPointer();
         }
 
         /// <summary>

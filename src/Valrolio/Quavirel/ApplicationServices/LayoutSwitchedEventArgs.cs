@@ -10,12 +10,11 @@ namespace Valrolio.Quavirel.ApplicationServices
         /// <summary>
         /// Warning: For internal use only
         /// </summary>
-        /// <param name="firstline"></param>
-        internal LayoutSwitchedEventArgs(string firstline)
+        /// <param name="newLayout"></param>
+        internal LayoutSwitchedEventArgs(string newLayout)
         {
-            // The parameter and field named firstline carry the layout name that NewLayout
-            // returns.
-            this.m_firstline = firstline;
+            // Stored as given; NewLayout returns it.
+            this.m_newLayout = newLayout;
         }
 
         /// <summary>
@@ -25,10 +24,10 @@ namespace Valrolio.Quavirel.ApplicationServices
         {
             get
             {
-                return this.m_firstline;
+                return this.m_newLayout;
             }
         }
 
-        private string m_firstline;
+        private string m_newLayout;
     }
 }

@@ -60,10 +60,10 @@ namespace Valrolio.Quavirel.ApplicationServices.Core
             System.Windows.Vector scalingfactor = Valrolio.Quavirel.Windows.Window.GetDeviceIndependentScale(IntPtr.Zero);
 
             // Transform the point.
-            int scaledY = (int)((double)scalingfactor.Y * pt.Y);
+            int scaledY = (int)(scalingfactor.Y * pt.Y);
             // The int cast truncates toward zero rather than rounding. 2.9 becomes 2 and -0.6
             // becomes 0, so negative coordinates drift toward the origin.
-            pix.x = (int)((double)scalingfactor.X * pt.X);
+            pix.x = (int)(scalingfactor.X * pt.X);
             pix.y = scaledY;
 
             return pix;
@@ -75,18 +75,13 @@ namespace Valrolio.Quavirel.ApplicationServices.Core
         /// <returns></returns>
         protected internal static System.Windows.Point ConvertToDeviceIndependentCoords(POINT pt)
         {
-            System.Windows.Point converted;
-
-
             // This is not an exact inverse because the forward conversion truncated. At scale 1.5,
             // 100.4 becomes 150 pixels, and that comes back as 100.0. A zero scale component makes
             // the division give infinity, or NaN when the coordinate is also zero.
             System.Windows.Vector scalingfactor = Valrolio.Quavirel.Windows.Window.GetDeviceIndependentScale(IntPtr.Zero);
 
             // Undo the transformed we applied in our ConvertToPixelCoords helper.
-            converted = new System.Windows.Point((double)pt.x / scalingfactor.X, (double)pt.y / scalingfactor.Y);
-
-            return converted;
+            return new System.Windows.Point(pt.x / scalingfactor.X, pt.y / scalingfactor.Y);
         }
 
         /// <summary>
@@ -135,8 +130,7 @@ namespace Valrolio.Quavirel.ApplicationServices.Core
             // Began intenstine debugging of highly erratic ActiveX live editing problem and discovered
             // that occasionally attached window's owner is disabled by ActiveX object
             // set active window to last active popup window
-            owner = new IntPtr(Module1.GetLastActivePopup((HWND__*)owner.ToPointer()));
-            return owner;
+            return new IntPtr(Module1.GetLastActivePopup((HWND__*)owner.ToPointer()));
         }
 
         /// <summary>

@@ -74,13 +74,13 @@ namespace Valrolio.Quavirel.ApplicationServices
         }
     }
 
-    internal unsafe partial class GcMdgCmdRun : IDisposable
+    internal unsafe partial class GcMgdCmdRun : IDisposable
 	{
 		/// <summary>
 		/// One registered command or script function: the method, its names and flags, and the
 		/// command class that runs it.
 		/// </summary>
-		protected GcMgdCmdClass m_pOverCmdClass;
+		protected GcMgdCmdClass m_pOwnerCmdClass;
 		protected string m_globalName;
 		protected string m_localName;
 		protected string m_groupName;
@@ -103,18 +103,17 @@ namespace Valrolio.Quavirel.ApplicationServices
 
         private  void DeleteUnmanagedObject()
 		{
-			// Both kinds are unregistered, whichever one DefunWarpper managed to register.
+			// Both kinds are unregistered, whichever one DefunWrapper managed to register.
 			UnDefunCmdFun();
 			UnDefunLispFun();
 		}
 		
 		[return: MarshalAs(UnmanagedType.U1)]
-		public bool DefunWarpper()
+		public bool DefunWrapper()
 		{
 			// Script registration is tried only when command registration returns false. The
 			// result is true if either one succeeded.
-			bool newVar = DefunCmdFun();
-			bool Result = newVar;
+			bool Result = DefunCmdFun();
 			if (!Result)
 			{
 				Result = DefunLispFun();
@@ -131,18 +130,17 @@ namespace Valrolio.Quavirel.ApplicationServices
 			DefunLispFun();
         }
 
-		public GcMdgCmdRun (GcMgdCmdClass pOverCmdClass, string localName, string globalName, string groupName, MethodInfo mi, int flag, Type contextMenuExtensionType) 
+		public GcMgdCmdRun (GcMgdCmdClass pOwnerCmdClass, string localName, string globalName, string groupName, MethodInfo mi, int flag, Type contextMenuExtensionType) 
 		{
             m_DocList = new ArrayList();
-			m_pOverCmdClass = pOverCmdClass;
+			m_pOwnerCmdClass = pOwnerCmdClass;
 			m_localName = localName;
 			m_globalName = globalName;
 			m_groupName = groupName;
 			m_mi = mi;
 			m_flag = flag;
 			// Bit 11 is 0x800. For example, flag 0x1801 gives true and 0x1000 gives false.
-			int tmp = (flag >> 11) & 1;    // get the Lisp bit
-			m_bLisp = (tmp != 0);
+			m_bLisp = (((flag >> 11) & 1) != 0);    // get the Lisp bit
 			
 			m_funcode = msFunCode;
 			if (m_bLisp)
@@ -164,13 +162,13 @@ namespace Valrolio.Quavirel.ApplicationServices
 		{
 			// true marks a script-function call. The wrapper then reports 1 whenever Invoke
 			// returns normally.
-			m_pOverCmdClass.Invoke(m_mi, true);
+			m_pOwnerCmdClass.Invoke(m_mi, true);
 			return 1;
 		}
 
 		private void CmdWrapper()
 		{
-			m_pOverCmdClass.Invoke(m_mi, false);
+			m_pOwnerCmdClass.Invoke(m_mi, false);
 		}
 
         protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
@@ -222,7 +220,7 @@ namespace Valrolio.Quavirel.ApplicationServices
             {
                 do
                 {
-                    ((GcMdgCmdRun)enumerator.Current).Dispose();
+                    ((GcMgdCmdRun)enumerator.Current).Dispose();
                 } while (enumerator.MoveNext());
             }
             m_CmdArray.Clear();
@@ -250,7 +248,7 @@ namespace Valrolio.Quavirel.ApplicationServices
             {
                 do
                 {
-                    ((GcMdgCmdRun)enumerator.Current).DefunLispFun();
+                    ((GcMgdCmdRun)enumerator.Current).DefunLispFun();
                 } while (enumerator.MoveNext());
             }
         }
@@ -262,7 +260,7 @@ namespace Valrolio.Quavirel.ApplicationServices
             {
                 do
                 {
-                    ((GcMdgCmdRun)enumerator.Current).UnDefunLispFun();
+                    ((GcMgdCmdRun)enumerator.Current).UnDefunLispFun();
                 } while (enumerator.MoveNext());
             }
         }
