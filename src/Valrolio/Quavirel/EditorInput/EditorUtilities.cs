@@ -79,13 +79,13 @@ namespace Valrolio.Quavirel.EditorInput
           GcGeMatrix3d* mat)
         {
             double[] quavirelMatrix = new double[16];
-            int index2 = 0;
-            for (int index3 = 0; index3 < 4; ++index3)
+            int rowStart = 0;
+            for (int row = 0; row < 4; ++row)
             {
-                for (int index4 = 0; index4 < 4; ++index4)
-                    quavirelMatrix[index2 + index4] = Module1.fpr(mat, (uint)index3, (uint)index4);
-                // index2 is the start of the current group of four, always index3 * 4.
-                index2 += 4;
+                for (int column = 0; column < 4; ++column)
+                    quavirelMatrix[rowStart + column] = Module1.fpr(mat, (uint)row, (uint)column);
+                // rowStart is the start of the current group of four, always row * 4.
+                rowStart += 4;
             }
             return new Valrolio.Quavirel.Geometry.Matrix3d(quavirelMatrix);
         }
@@ -99,12 +99,12 @@ namespace Valrolio.Quavirel.EditorInput
           GcGeMatrix3d* @out)
         {
             double[] quavirelMatrix = mat.ToArray();
-            int index2 = 0;
-            for (int index3 = 0; index3 < 4; ++index3)
+            int rowStart = 0;
+            for (int row = 0; row < 4; ++row)
             {
-                for (int index4 = 0; index4 < 4; ++index4)
-                    *Module1.jef(@out, (uint)index3, (uint)index4) = quavirelMatrix[index2 + index4];
-                index2 += 4;
+                for (int column = 0; column < 4; ++column)
+                    *Module1.jef(@out, (uint)row, (uint)column) = quavirelMatrix[rowStart + column];
+                rowStart += 4;
             }
         }
 
@@ -112,8 +112,7 @@ namespace Valrolio.Quavirel.EditorInput
           Valrolio.Quavirel.DatabaseServices.TypedValue[] arr)
         {
             // The pointer comes from the IntPtr the marshaler returns; no copy is made here.
-            System.IntPtr p = Valrolio.Quavirel.Runtime.Marshaler.TypedValuesToResbuf(arr);
-            return (resbuf*)p.ToPointer();
+            return (resbuf*)Valrolio.Quavirel.Runtime.Marshaler.TypedValuesToResbuf(arr).ToPointer();
         }
 
 

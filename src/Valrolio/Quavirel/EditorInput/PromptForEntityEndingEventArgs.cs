@@ -22,14 +22,14 @@ namespace Valrolio.Quavirel.EditorInput
 			mpSelSetService = service;
 		}
 
-		void empty()
+		void DisposeConcrete()
 		{
 		}
 
 		protected void Dispose(bool disposing)
 		{
 			if (disposing)
-				empty();
+				DisposeConcrete();
 		}
 
 		public void Dispose()

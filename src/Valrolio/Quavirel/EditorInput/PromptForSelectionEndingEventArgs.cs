@@ -21,7 +21,7 @@ namespace Valrolio.Quavirel.EditorInput
         /// returnStatus is accepted but not stored, so this object does not expose the prompt's
         /// status.
         /// </summary>
-        unsafe internal PromptForSelectionEndingEventArgs(Gcad.PromptStatus returnStatus, int ssgetFlags, GcEdSelectionSetService* service, GcDbBlockEntity* selectionSet)
+        unsafe internal PromptForSelectionEndingEventArgs(Gcad.PromptStatus returnStatus, int ssgetFlags, GcEdSelectionSetService* service, ObjectIdArray* selectionSet)
         {
             this.mFlags = (SelectionFlags)ssgetFlags;
             mpSelection = new SelectionSetDelayMarshalled(selectionSet, service, true);

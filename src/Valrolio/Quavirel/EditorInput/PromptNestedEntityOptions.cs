@@ -15,8 +15,7 @@ namespace Valrolio.Quavirel.EditorInput
 		internal unsafe PromptNestedEntityOptions(char *promptString, int pickFlag, int initGetFlags, char *pKeywords)
 			: base(promptString, initGetFlags, pKeywords)
 		{
-			bool flag = pickFlag != 0;
-			mbUseNonInteractivePickPoint = flag;
+			mbUseNonInteractivePickPoint = pickFlag != 0;
 		}
 
 		public PromptNestedEntityOptions(string messageAndKeywords, string globalKeywords)

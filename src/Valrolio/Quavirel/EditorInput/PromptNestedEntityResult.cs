@@ -38,8 +38,7 @@ namespace Valrolio.Quavirel.EditorInput
 		internal unsafe PromptNestedEntityResult(int retcode, string stringResult, long *name, double *pt, xform *xform, resbuf *containers)
 			: base(retcode, stringResult, name, pt)
 		{
-			Matrix3d mat = EditorUtilities.GdsMatrixToMgd(xform);
-			mMat = mat;
+			mMat = EditorUtilities.GdsMatrixToMgd(xform);
 			InitContainers(containers);
 		}
 
@@ -49,8 +48,7 @@ namespace Valrolio.Quavirel.EditorInput
 		internal unsafe PromptNestedEntityResult(Gcad.PromptStatus returnStatus, GcDbObjectId *entPicked, GcGePoint3d *pickPoint, GcGeMatrix3d *xform, resbuf *referenceStack, char *pKeyword)
 			: base(returnStatus, entPicked, pickPoint, pKeyword)
 		{
-			Matrix3d mat = EditorUtilities.GeMatrixToMgd(xform);
-			mMat = mat;
+			mMat = EditorUtilities.GeMatrixToMgd(xform);
 			InitContainers(referenceStack);
 		}
 	}

@@ -54,31 +54,31 @@ namespace Valrolio.Quavirel.EditorInput
             // empty native string is treated the same as no keywords.
             if (pKeywords != null && *pKeywords != 0)
             {
-                string temp;
-                string combo = new string(pKeywords);
-                string keys = new string(pKeywords);
+                string messageAndKeywords;
+                string globalKeywords = new string(pKeywords);
+                string localKeywords = new string(pKeywords);
                 // Only the first '_' splits the string. Any later '_' stays in the global part.
-                int index = combo.IndexOf('_');
+                int index = globalKeywords.IndexOf('_');
 
                 if (index != -1)
                 {
-                    keys = combo.Substring(0, index);
-                    combo = combo.Substring(index + 1);
+                    localKeywords = globalKeywords.Substring(0, index);
+                    globalKeywords = globalKeywords.Substring(index + 1);
                 }
 
-                combo = combo.Trim();
-                keys = keys.Trim();
+                globalKeywords = globalKeywords.Trim();
+                localKeywords = localKeywords.Trim();
 
                 // Wraps the keys in brackets so the text handed to SetMessageAndKeywords is the
                 // message followed by a bracketed keyword list.
-                temp = new string(promptString);
-                temp += "[";
-                temp += keys;
-                temp += "]";
+                messageAndKeywords = new string(promptString);
+                messageAndKeywords += "[";
+                messageAndKeywords += localKeywords;
+                messageAndKeywords += "]";
 
                 // This cannot throw for read-only, because mbReadonly is still false in a new
                 // object.
-                SetMessageAndKeywords(temp, combo);
+                SetMessageAndKeywords(messageAndKeywords, globalKeywords);
             }
             else
             {
@@ -104,26 +104,26 @@ namespace Valrolio.Quavirel.EditorInput
 
             if (pKeywords != null && *pKeywords != 0)
             {
-                string temp;
-                string combo = new string(pKeywords);
-                string keys = new string(pKeywords);
-                int index = combo.IndexOf('_');
+                string messageAndKeywords;
+                string globalKeywords = new string(pKeywords);
+                string localKeywords = new string(pKeywords);
+                int index = globalKeywords.IndexOf('_');
 
                 if (index != -1)
                 {
-                    keys = combo.Substring(0, index);
-                    combo = combo.Substring(index + 1);
+                    localKeywords = globalKeywords.Substring(0, index);
+                    globalKeywords = globalKeywords.Substring(index + 1);
                 }
 
-                combo = combo.Trim();
-                keys = keys.Trim();
+                globalKeywords = globalKeywords.Trim();
+                localKeywords = localKeywords.Trim();
 
-                temp = new string(promptString);
-                temp += "[";
-                temp += keys;
-                temp += "]";
+                messageAndKeywords = new string(promptString);
+                messageAndKeywords += "[";
+                messageAndKeywords += localKeywords;
+                messageAndKeywords += "]";
 
-                SetMessageAndKeywords(temp, combo);
+                SetMessageAndKeywords(messageAndKeywords, globalKeywords);
             }
             else
             {
@@ -187,28 +187,27 @@ namespace Valrolio.Quavirel.EditorInput
         protected internal String FormatPrompt()
         {
             string promptStr;
-            string  nostr;
-            bool UseDefaultKeyword;
+            string  message;
+            bool hasDefaultValue;
 
-            char[] arr = { ' ', ':' };
             // Removes every trailing space and colon, so "Pick : " becomes "Pick" and the ": "
             // added below is not doubled. mStringMsg must not be null here.
-            nostr = mStringMsg.TrimEnd(arr);
-            UseDefaultKeyword = (mDefaultValue != null) ? true : false;
+            message = mStringMsg.TrimEnd(new char[] { ' ', ':' });
+            hasDefaultValue = (mDefaultValue != null) ? true : false;
 
             // A null collection is replaced so that GetDisplayString can still be called.
             if (mCollKwords == null)
                 mCollKwords = new KeywordCollection();
 
             // Whether a default value exists is passed on to the keyword display.
-            string keystr = mCollKwords.GetDisplayString(UseDefaultKeyword);
+            string keystr = mCollKwords.GetDisplayString(hasDefaultValue);
 
             // A null display string, or AppendKeywordsToMessage set to false, leaves only the
             // message.
             if (mbAppendKwords && keystr != null)
-                promptStr = String.Format("{0} {1}", nostr, keystr);
+                promptStr = String.Format("{0} {1}", message, keystr);
             else
-                promptStr = String.Format("{0}", nostr);
+                promptStr = String.Format("{0}", message);
 
             // GetDefaultValueString is virtual, so subclasses decide how the default is printed.
             if (mDefaultValue != null)
@@ -218,8 +217,7 @@ namespace Valrolio.Quavirel.EditorInput
 
             // Drops the leading space left by the format above when the message is empty. For
             // example, " <5>: " becomes "<5>: ".
-            char[] arr1 = { ' ' };
-            promptStr = promptStr.TrimStart(arr1);
+            promptStr = promptStr.TrimStart(new char[] { ' ' });
 
             return promptStr;
 
@@ -244,7 +242,7 @@ namespace Valrolio.Quavirel.EditorInput
         }
 
         /// <summary>
-        /// A stub function.
+        /// Performs no input here and returns null; subclasses that prompt override it.
         /// </summary>
 
         protected internal virtual PromptResult DoIt()

@@ -21,10 +21,7 @@ namespace Valrolio.Quavirel.EditorInput
         /// </summary>
         public string ToString(IFormatProvider provider)
         {
-            SelectionSet ss = mValue;
-            PromptStatus status = mStatus;
-
-            return String.Format("({0},{1})", status, ss);
+            return String.Format("({0},{1})", mStatus, mValue);
         }
 
         private PromptStatus mStatus;

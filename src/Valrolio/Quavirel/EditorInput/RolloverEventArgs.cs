@@ -21,10 +21,8 @@ namespace Valrolio.Quavirel.EditorInput
 		/// </summary>
 		internal unsafe RolloverEventArgs(GcDbFullSubentPath *subEntityPath, GcDbFullSubentPath *highlightPath)
 		{
-			FullSubentityPath managed = Marshaler.CopyToManagedFullSubentityPath((System.IntPtr)subEntityPath);
-			mSubentPath = managed;
-			FullSubentityPath managed2 = Marshaler.CopyToManagedFullSubentityPath((System.IntPtr)highlightPath);
-			mHighlightPath = managed2;
+			mSubentPath = Marshaler.CopyToManagedFullSubentityPath((System.IntPtr)subEntityPath);
+			mHighlightPath = Marshaler.CopyToManagedFullSubentityPath((System.IntPtr)highlightPath);
 		}
 
 		public FullSubentityPath Picked => mSubentPath;

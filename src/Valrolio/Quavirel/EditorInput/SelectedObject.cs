@@ -112,8 +112,7 @@ namespace Valrolio.Quavirel.EditorInput
 		{
 			get
 			{
-				System.IntPtr result = new System.IntPtr(mGsMarker);
-				return result;
+				return new System.IntPtr(mGsMarker);
 			}
 		}
 
@@ -210,8 +209,7 @@ namespace Valrolio.Quavirel.EditorInput
 			{
 				for (int index = 0; index < array.Length; index++)
 				{
-					PickPointDescriptor value = array[index];
-					stringBuilder.Append(value.ToString(provider));
+					stringBuilder.Append(array[index].ToString(provider));
 				}
 			}
 			stringBuilder.Append(")");
@@ -316,8 +314,7 @@ namespace Valrolio.Quavirel.EditorInput
 		{
 			get
 			{
-				System.IntPtr result = new System.IntPtr(mGsMarker);
-				return result;
+				return new System.IntPtr(mGsMarker);
 			}
 		}
 

@@ -21,7 +21,7 @@ namespace Valrolio.Quavirel.EditorInput
 		/// Either native set may be null, and the matching property is then null. The whole
 		/// selection gets false and the added entries get true as the third argument.
 		/// </summary>
-		internal unsafe SelectionAddedEventArgs(int ssgetFlags, GcEdSelectionSetService *service, fx *selectionSet, fx *subSelectionSet)
+		internal unsafe SelectionAddedEventArgs(int ssgetFlags, GcEdSelectionSetService *service, ObjectIdArray *selectionSet, ObjectIdArray *subSelectionSet)
 		{
 			// The native int is cast straight to the flags enum with no range check.
 			mFlags = (SelectionFlags)ssgetFlags;
@@ -43,14 +43,14 @@ namespace Valrolio.Quavirel.EditorInput
 
 		public SelectionFlags Flags => mFlags;
 
-		void empty()
+		void DisposeConcrete()
 		{
 		}
 
 		protected void Dispose(bool disposing)
 		{
 			if (disposing)
-				empty();
+				DisposeConcrete();
 		}
 
 		public void Dispose()

@@ -35,8 +35,7 @@ namespace Valrolio.Quavirel.EditorInput
 			ObjectId[] array = mContainers;
 			for (int index = 0; index < array.Length; index++)
 			{
-				ObjectId value = array[index];
-				stringBuilder.AppendFormat("{0}", value);
+				stringBuilder.AppendFormat("{0}", array[index]);
 			}
 			stringBuilder.Append(")");
 			return stringBuilder.ToString();

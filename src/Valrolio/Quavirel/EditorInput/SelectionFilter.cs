@@ -13,8 +13,7 @@ namespace Valrolio.Quavirel.EditorInput
 		/// </summary>
 		internal unsafe SelectionFilter(resbuf *buf)
 		{
-			System.IntPtr value = new System.IntPtr(buf);
-			mValue = Marshaler.ResbufToTypedValues(value);
+			mValue = Marshaler.ResbufToTypedValues(new System.IntPtr(buf));
 		}
 		/// <summary>
 		/// The array is kept as given, and GetFilter returns that same array.

@@ -15,9 +15,9 @@ namespace Valrolio.Quavirel.EditorInput
 
 		SelectionSetDelayMarshalled mRemovedObjects;
 
-		unsafe gc *mpRemoveIndces = null;
+		unsafe IndexArray *mpRemoveIndces = null;
 
-		unsafe he *m_pRemoveSubentIndeces = null;
+		unsafe SubentIndexArray *m_pRemoveSubentIndeces = null;
 
 		unsafe GcEdSelectionSetService *mSelSetService = null;
 
@@ -25,7 +25,7 @@ namespace Valrolio.Quavirel.EditorInput
 		/// Either native set may be null, and the matching property is then null. The whole
 		/// selection gets false and the removed entries get true as the third argument.
 		/// </summary>
-		internal unsafe SelectionRemovedEventArgs(int ssgetFlags, GcEdSelectionSetService *service, fx *selectionSet, fx *subSelectionSet, gc *removeIndexes, he *removeSubentIndeces)
+		internal unsafe SelectionRemovedEventArgs(int ssgetFlags, GcEdSelectionSetService *service, ObjectIdArray *selectionSet, ObjectIdArray *subSelectionSet, IndexArray *removeIndexes, SubentIndexArray *removeSubentIndeces)
 		{
 			// The native int is cast straight to the flags enum with no range check.
 			mFlags = (SelectionFlags)ssgetFlags;
@@ -44,14 +44,14 @@ namespace Valrolio.Quavirel.EditorInput
 
 		public SelectionFlags Flags => mFlags;
 
-		void empty()
+		void DisposeConcrete()
 		{
 		}
 
 		protected void Dispose(bool disposing)
 		{
 			if (disposing)
-				empty();
+				DisposeConcrete();
 		}
 
 		public void Dispose()

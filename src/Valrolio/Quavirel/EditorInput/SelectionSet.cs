@@ -74,7 +74,7 @@ namespace Valrolio.Quavirel.EditorInput
 		{
 		}
 
-		void empty()
+		void DisposeConcrete()
 		{
 			throw new Valrolio.Quavirel.Runtime.Exception(ErrorStatus.NotImplementedYet);
 		}
@@ -82,7 +82,7 @@ namespace Valrolio.Quavirel.EditorInput
 		protected virtual void Dispose(bool disposing)
 		{
 			if (disposing)
-				empty();
+				DisposeConcrete();
 		}
 
 		public void Dispose()

@@ -28,14 +28,14 @@ namespace Valrolio.Quavirel.EditorInput
         public AdsName Name => throw new Valrolio.Quavirel.Runtime.Exception(ErrorStatus.NotImplementedYet);
 
         /// <summary>
-        /// Once empty() has run, mIds is null and reading Count throws.
+        /// Once DisposeConcrete() has run, mIds is null and reading Count throws.
         /// </summary>
         public override sealed int Count => mIds.Length;
 
         /// <summary>
         /// Only clears the two references; nothing else is done with the service here.
         /// </summary>
-        unsafe void empty()
+        unsafe void DisposeConcrete()
         {
             mIds = null;
             mSelSetService = null;
@@ -56,7 +56,7 @@ namespace Valrolio.Quavirel.EditorInput
             {
                 try
                 {
-                    empty();
+                    DisposeConcrete();
                     return;
                 }
                 finally

@@ -23,8 +23,7 @@ namespace Valrolio.Quavirel.GraphicsSystem
         /// </summary>
         internal unsafe global::GcRxModule * GetImpObj()
         {
-            IntPtr unmanaged = UnmanagedObject;
-            return (global::GcRxModule*)(unmanaged.ToPointer());
+            return (global::GcRxModule*)UnmanagedObject.ToPointer();
         }
 
         /// <summary>

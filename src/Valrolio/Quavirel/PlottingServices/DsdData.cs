@@ -9,8 +9,7 @@ public sealed class DsdData : RXObject
 {
     internal unsafe GcPlDSDData* GetImpObj()
     {
-        IntPtr unmanagedObject = base.UnmanagedObject;
-        return (GcPlDSDData*)(void*)unmanagedObject;
+        return (GcPlDSDData*)base.UnmanagedObject;
     }
 
     internal unsafe DsdData(IntPtr unmanagedPointer, [MarshalAs(UnmanagedType.U1)] bool autoDelete)

@@ -63,8 +63,7 @@ public partial struct MediaBounds
         // Equals uses the global tolerance, so two bounds that differ slightly can still compare
         // equal. GetHashCode is not overridden here and cannot be relied on to match this
         // equality.
-        Tolerance tolerance = Tolerance.Global;
-        return IsEqualTo((MediaBounds)obj, tolerance);
+        return IsEqualTo((MediaBounds)obj, Tolerance.Global);
     }
 
     //
@@ -81,13 +80,13 @@ public partial struct MediaBounds
     public bool IsEqualTo(MediaBounds a, Tolerance tolerance)
     {
         int rtNum;
-        bool ret2;
+        bool upperRightEqual;
         // All three points are compared before the result is combined. Every point must match
         // within the tolerance.
-        bool ret1 = m_pageSize.IsEqualTo(a.m_pageSize, tolerance);
-        bool ret3 = m_lowerLeftPrintableArea.IsEqualTo(a.m_lowerLeftPrintableArea, tolerance);
-        ret2 = m_upperRightPrintableArea.IsEqualTo(a.m_upperRightPrintableArea, tolerance);
-        if (ret1 && ret3 && ret2)
+        bool pageSizeEqual = m_pageSize.IsEqualTo(a.m_pageSize, tolerance);
+        bool lowerLeftEqual = m_lowerLeftPrintableArea.IsEqualTo(a.m_lowerLeftPrintableArea, tolerance);
+        upperRightEqual = m_upperRightPrintableArea.IsEqualTo(a.m_upperRightPrintableArea, tolerance);
+        if (pageSizeEqual && lowerLeftEqual && upperRightEqual)
             rtNum = 1;
         else
             rtNum = 0;
@@ -97,8 +96,7 @@ public partial struct MediaBounds
     [return: MarshalAs(UnmanagedType.U1)]
     public bool IsEqualTo(MediaBounds a)
     {
-        Tolerance tolerance = Tolerance.Global;
-        return IsEqualTo(a, tolerance);
+        return IsEqualTo(a, Tolerance.Global);
     }
 
     //
@@ -119,8 +117,7 @@ public partial struct MediaBounds
     {
         // The operators use the same global tolerance as Equals. This keeps == and Equals
         // consistent.
-        Tolerance t = Tolerance.Global;
-        return !a.IsEqualTo(b, t);
+        return !a.IsEqualTo(b, Tolerance.Global);
     }
 
     //
@@ -139,8 +136,7 @@ public partial struct MediaBounds
     [return: MarshalAs(UnmanagedType.U1)]
     public static bool operator ==(MediaBounds a, MediaBounds b)
     {
-        Tolerance t = Tolerance.Global;
-        return a.IsEqualTo(b, t);
+        return a.IsEqualTo(b, Tolerance.Global);
     }
 
     //

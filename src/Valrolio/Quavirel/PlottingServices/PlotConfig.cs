@@ -13,8 +13,7 @@ public sealed class PlotConfig : RXObject
     /// </summary>
     internal unsafe GcPlPlotConfig* GetImpObj()
     {
-        IntPtr unmanagedObject = base.UnmanagedObject;
-        return (GcPlPlotConfig*)(void*)unmanagedObject;
+        return (GcPlPlotConfig*)base.UnmanagedObject;
     }
     internal unsafe PlotConfig(IntPtr unmanagedPointer, [MarshalAs(UnmanagedType.U1)] bool autoDelete)
                 : base(unmanagedPointer, autoDelete)

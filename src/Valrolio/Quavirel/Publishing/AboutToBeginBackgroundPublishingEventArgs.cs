@@ -35,8 +35,7 @@ namespace Valrolio.Quavirel.Publishing
 		{
 			m_dsddata = null;
 			m_jobwillpublishinbackground = false;
-			IntPtr ptemp = new IntPtr(0);
-			m_pPublishBeforeJobInfo = ptemp;
+			m_pPublishBeforeJobInfo = IntPtr.Zero;
 		}
 
 		/// <summary>

@@ -36,8 +36,7 @@ namespace Valrolio.Quavirel.Publishing
 			m_dsddata = null;
 			m_plotlogger = null;
 			m_jobwillpublishinbackground = false;
-			IntPtr ptemp = new IntPtr(0);
-			m_pPublishBeginJobInfo = ptemp;
+			m_pPublishBeginJobInfo = IntPtr.Zero;
 		}
 
 		/// <summary>

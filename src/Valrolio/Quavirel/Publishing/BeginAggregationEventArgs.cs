@@ -31,8 +31,7 @@ namespace Valrolio.Quavirel.Publishing
 			m_dwfpassword = null;
 			m_dwffilename = null;
 			m_plotlogger = null;
-			IntPtr ptemp = new IntPtr(0);
-			m_pPublishAggregationInfo = ptemp;
+			m_pPublishAggregationInfo = IntPtr.Zero;
 		}
 
 		/// <summary>
